@@ -1,0 +1,21 @@
+using System.Web.Services;
+using System.Xml.Serialization;
+using System.Runtime.Serialization;
+using System.ServiceModel;
+
+
+namespace WeldeMex.PriteRel.BingGeocodeService {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="Confidence", Namespace="http://dev.virtualearth.net/webservices/v1/common")]
+    public enum Confidence {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        High,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Medium,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Low,
+    }
+}

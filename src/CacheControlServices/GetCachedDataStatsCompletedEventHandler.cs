@@ -1,0 +1,9 @@
+using System.Web.Services;
+using System.Xml.Serialization;
+using System.ServiceModel;
+
+
+namespace WeldeMex.PriteRel.CacheControlServices {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.4084.0")]
+    public delegate void GetCachedDataStatsCompletedEventHandler(object sender, GetCachedDataStatsCompletedEventArgs e);
+}

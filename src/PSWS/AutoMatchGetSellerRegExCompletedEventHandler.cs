@@ -1,0 +1,9 @@
+using System.Web.Services;
+using System.Xml.Serialization;
+using System.ServiceModel;
+
+
+namespace WeldeMex.PriteRel.PSWS {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.2556.0")]
+    public delegate void AutoMatchGetSellerRegExCompletedEventHandler(object sender, AutoMatchGetSellerRegExCompletedEventArgs e);
+}
