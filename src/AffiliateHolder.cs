@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using WeldeMex.PriteRel.Types;
+using WeldeMex.PriteRel.Lib;
 
 namespace WeldeMex.PriteRel
 {

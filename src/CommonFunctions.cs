@@ -11,6 +11,7 @@ using System.Security.Cryptography;
 using System.Text;
 using WeldeMex.PriteRel;
 using WeldeMex.PriteRel.Types;
+using WeldeMex.PriteRel.Lib;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 

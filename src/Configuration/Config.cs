@@ -1,6 +1,5 @@
 using System.Configuration;
 
-using WeldeMex.PriteRel.Enum;
 using WeldeMex.PriteRel.Log;
 using WeldeMex.PriteRel.Lib;
 using System.Data.Common;

@@ -4,8 +4,6 @@ using System.Text;
 using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
-using WeldeMex.PriteRel.Constants;
-using WeldeMex.PriteRel.Utilities;
 using WeldeMex.PriteRel.Types;
 
 namespace WeldeMex.PriteRel.Lib
@@ -847,7 +845,7 @@ namespace WeldeMex.PriteRel.Lib
                                 currentCommand.Parameters.AddWithValue("@productManufacturerWebsite", newProduct.ManufacturerWebSiteURI);
 
                             //Country
-                            if (newProduct.Country == CountryTypes.None)
+                            if (newProduct.Country == CountryTypes.UNKNOWN)
                                 throw new Exception("County must be set to a valid country!");
                             currentCommand.Parameters.AddWithValue("@countryID", newProduct.Country);
 
@@ -1242,7 +1240,7 @@ namespace WeldeMex.PriteRel.Lib
                     if (affiliateSellerID != null && affiliateSellerID != string.Empty)
                         currentCommand.Parameters.AddWithValue("@affiliateSellerID", affiliateSellerID);
 
-                    if (affiliateType != AffiliateTypes.NotSet)
+                    if (affiliateType != AffiliateTypes.Unknown)
                         currentCommand.Parameters.AddWithValue("@affiliateTypeID", (int)affiliateType);
 
                     currentCommand.Parameters.AddWithValue("@offerTypeID", (int)offerType);

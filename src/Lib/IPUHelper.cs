@@ -72,7 +72,7 @@ namespace WeldeMex.PriteRel.Lib
                 RFD_v6 = ConfigurationManager.AppSettings["RFD_v6"];
             }
             catch {
-                LogController.LogFileLog("Missing App Config Value!", "Missing RFD_v6 entry", MessageType.CriticalError);
+                LogController.LogFileLog("Missing App Config Value!", "Missing RFD_v6 entry", Log.MessageType.CriticalError);
             }
         }
 

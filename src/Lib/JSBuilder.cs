@@ -11,13 +11,13 @@ namespace WeldeMex.PriteRel.Lib
 	public static class JSBuilder
 	{
 		#region Class Members
-		private static Type stringType = typeof(System.String);
-		private static Type booleanType = typeof(System.Boolean);
-		private static Type integerType = typeof(System.Int32);
-		private static Type decimalType = typeof(System.Decimal);
-		private static Type floatType = typeof(System.Single);
-		private static Type doubleType = typeof(System.Double);
-		private static Type byteType = typeof(System.Byte);
+		private static System.Type stringType = typeof(System.String);
+		private static System.Type booleanType = typeof(System.Boolean);
+		private static System.Type integerType = typeof(System.Int32);
+		private static System.Type decimalType = typeof(System.Decimal);
+		private static System.Type floatType = typeof(System.Single);
+		private static System.Type doubleType = typeof(System.Double);
+		private static System.Type byteType = typeof(System.Byte);
 
 		/// <summary>
 		/// Output is meant to sit between single or double quotes in a JavaScript string literal. A
@@ -158,7 +158,7 @@ namespace WeldeMex.PriteRel.Lib
 				object value = values[i];
 				if(i > 0) sb.Append(',');
 
-				Type type = value.GetType();
+				System.Type type = value.GetType();
 				if(type == typeof(string))
 				{
 					sb.Append('\'');
@@ -216,7 +216,7 @@ namespace WeldeMex.PriteRel.Lib
 			{
 				// A null value throws at GetType. The type must match exactly, so derived or other
 				// types fall through to the exception.
-				Type type = pair.Value.GetType();
+				System.Type type = pair.Value.GetType();
 				if(type == stringType)
 				{
 					AddVariable(sb, pair.Key, (string)pair.Value);

@@ -26,7 +26,7 @@ namespace WeldeMex.PriteRel.Lib
         /// Produces "[PS-App-name v1 v2]". Null values become empty strings but keep their
         /// delimiter.
         /// </summary>
-        public static string DescribeMeta(string name, params object[] values )
+        public static string DescribeMeta(this string name, params object[] values )
         {
             var delimiter = " ";
 

@@ -324,7 +324,7 @@ namespace WeldeMex.PriteRel.Lib
 
                     if (ex.Data != null)
                     {
-                        Type pageErrorDictionary = typeof(Dictionary<string, object>);
+                        System.Type pageErrorDictionary = typeof(Dictionary<string, object>);
 
                         foreach (object key in ex.Data.Keys)
                         {

@@ -464,8 +464,8 @@ namespace WeldeMex.PriteRel.Lib
                     }
 
                     // Searches are logged only when the Debug setting is not true and the request
-                    // is classified as Regular.
-                    if (!SafeCast.GetValue<bool>(ConfigurationManager.AppSettings["Debug"], false))
+                    // is classified as NotBot.
+                    if (!SafeCast.GetValue(ConfigurationManager.AppSettings["Debug"], false))
                     {
                         string hostAddress = context.Request.UserHostAddress;
                         string userAgent;
@@ -478,7 +478,7 @@ namespace WeldeMex.PriteRel.Lib
                             userAgent = string.Empty;
                         }
                         RequestClassification requestClassification = CommonFunctions.GetRequestClassification(hostAddress, userAgent);
-                        if (requestClassification == RequestClassification.Regular)
+                        if (requestClassification == RequestClassification.NotBot)
                         {
                             // The time is measured from before the first attempt, so retries and
                             // their 500 ms sleeps count toward the logged query time.
@@ -500,7 +500,7 @@ namespace WeldeMex.PriteRel.Lib
                         {
                             // The sliding expiry defaults to 60 seconds. Each cache hit moves the
                             // expiry forward again.
-                            int cacheDuration = SafeCast.GetValue<int>(ConfigurationManager.AppSettings["CACHE_TIME_SECONDS_SEARCHRESULTS_Listing"], 60);
+                            int cacheDuration = SafeCast.GetValue(ConfigurationManager.AppSettings["CACHE_TIME_SECONDS_SEARCHRESULTS_Listing"], 60);
                             context.Cache.Add(cacheKey, searchResults, null, Cache.NoAbsoluteExpiration, TimeSpan.FromSeconds(cacheDuration),
                                 CacheItemPriority.Normal, null);
                         }

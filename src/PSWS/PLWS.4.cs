@@ -4,6 +4,7 @@ namespace WeldeMex.PriteRel.PSWS {
     using System.Web.Services.Protocols;
     using System.Xml.Serialization;
     using System.ComponentModel;
+    using WeldeMex.PriteRel.Types;
     using WSSoapCompression;
     
     

@@ -1,6 +1,8 @@
 namespace WeldeMex.PriteRel.PSWS {
     using System.Web.Services;
     using System.ComponentModel;
+    using System.Messaging;
+    using WeldeMex.PriteRel.Types;
     
     
     public partial class PLWS : System.Web.Services.Protocols.SoapHttpClientProtocol {

@@ -2,9 +2,7 @@ using System.Xml;
 using System;
 using System.Xml.Serialization;
 using System.Web.Services.Protocols;
-using WeldeMex.Diagnostics.Logger;
-using WeldeMex.Diagnostics;
-using WeldeMex.JobScheduling.DataObjects;
+using WeldeMex.PriteRel.Types;
 using System.Web.Caching;
 using System.Web;
 

@@ -5,6 +5,8 @@ namespace WeldeMex.PriteRel.PSWS {
     using System.Web.Services.Protocols;
     using System.Xml.Serialization;
     using System.ComponentModel;
+    using WeldeMex.PriteRel.Types;
+    using MessagePriority = System.Messaging.MessagePriority;
     
     
     public partial class PLWS : System.Web.Services.Protocols.SoapHttpClientProtocol {

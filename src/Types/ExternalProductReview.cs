@@ -1,6 +1,7 @@
 #region Using Directives
 
 using System;
+using WeldeMex.PriteRel.PSWS;
 
 #endregion
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
+using WeldeMex.PriteRel.PSWS;
 
 namespace WeldeMex.PriteRel.Types
 {

@@ -1,0 +1,10 @@
+using System.Web.Services;
+using System.ComponentModel;
+using System.Xml.Serialization;
+using System.ServiceModel;
+
+
+namespace WeldeMex.PriteRel.PSWS {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.2556.0")]
+    public delegate void LookupPGSellerIDCompletedEventHandler(object sender, LookupPGSellerIDCompletedEventArgs e);
+}
