@@ -67,10 +67,10 @@ namespace WeldeMex.PriteRel.Lib.Geocoding
         {
             // Same fallback as the overload without storeName: AzureMaps first, then Google only
             // if the first result is not IsValid.
-            var geocoodingCoordinates = GeocodingProviderResolver.GetGeocodingProvider(GeocodingProviderResolverType.Bing).GetCoordinates(country, addressLine, postalCode, city, state, includeRawData);
+            var geocoodingCoordinates = GeocodingProviderResolver.GetGeocodingProvider(GeocodingProviderResolverType.Bing).GetCoordinates(country, storeName, addressLine, postalCode, city, state, includeRawData);
             if (!geocoodingCoordinates.IsValid)
             {
-                geocoodingCoordinates = GeocodingProviderResolver.GetGeocodingProvider(GeocodingProviderResolverType.Google).GetCoordinates(country, addressLine, postalCode, city, state, includeRawData);
+                geocoodingCoordinates = GeocodingProviderResolver.GetGeocodingProvider(GeocodingProviderResolverType.Google).GetCoordinates(country, storeName, addressLine, postalCode, city, state, includeRawData);
             }
             return geocoodingCoordinates;
         }

@@ -12,6 +12,7 @@ namespace WeldeMex.PriteRel.Lib.Geocoding.Providers
         /// subscription key
         /// </summary>
         private readonly string _applicationId;
+        private readonly string _serviceUrl;
 
         /// <summary>
         /// constr.
@@ -21,6 +22,7 @@ namespace WeldeMex.PriteRel.Lib.Geocoding.Providers
             // This reads the "MapKey" app setting, which is null if the setting is absent. The key
             // goes in the query string of every request.
             _applicationId = System.Configuration.ConfigurationManager.AppSettings["MapKey"];
+            _serviceUrl = System.Configuration.ConfigurationManager.AppSettings["MapUrl"] ?? "https://atlas.microsoft.com";
         }
 
         /// <summary>
@@ -48,7 +50,7 @@ namespace WeldeMex.PriteRel.Lib.Geocoding.Providers
             var address = new GeocodingAddressDto();
             // Reverse lookup of a single point. Decimal interpolation uses the current culture, so
             // a comma decimal separator would break the query.
-            var urlTemplate = $"https://atlas.microsoft.com/search/address/reverse/json?subscription-key={_applicationId}&api-version=1.0&query={latitude},{longitude}";
+            var urlTemplate = $"{_serviceUrl}/search/address/reverse/json?subscription-key={_applicationId}&api-version=1.0&query={latitude},{longitude}";
             var (json, _) = GetParsedResponseData<GeocodingAddressSearchResultDto>(urlTemplate);
             // Only the first returned address is used. When nothing is found, an empty DTO is
             // returned.
@@ -117,7 +119,7 @@ namespace WeldeMex.PriteRel.Lib.Geocoding.Providers
             }
             var HttpQuery = HttpUtility.UrlEncode(addressFinal);
 
-            var urlTemplate = $"https://atlas.microsoft.com/search/address/json?api-version=1.0&countrySet={countryType}&query={HttpQuery}&subscription-key={_applicationId}";
+            var urlTemplate = $"{_serviceUrl}/search/address/json?api-version=1.0&countrySet={countryType}&query={HttpQuery}&subscription-key={_applicationId}";
             var (json, rawData) = GetParsedResponseData<GeocodingSpatialSearchResultDto>(urlTemplate);
             // Missing fields give 0, but json must be non-null. This holds when the response fails
             // to parse, because the base keeps a new T() in that case. An unparseable body that

@@ -124,9 +124,9 @@ namespace WeldeMex.PriteRel.Lib.Geocoding.Providers
             address = RemovePrefixWord("Homemaker Centre", address);
             address = RemovePrefixWord("shop", address);
             // A range like "104/106 Main St" keeps only what follows the slash, giving "106 Main
-            // St", but only when the slash is within the first 3 characters.
+            // St", but only when at most 3 characters precede the slash.
             var indexOf = address.IndexOf("/", StringComparison.InvariantCultureIgnoreCase); //104/106
-            if (indexOf > 0 && indexOf < 3)
+            if (indexOf > 0 && indexOf <= 3)
             {
                 address = address.Substring(indexOf + 1);
             }

@@ -43,12 +43,14 @@ namespace WeldeMex.PriteRel.Lib.Geocoding.Providers
         }
 
         private readonly string _applicationId;
+        private readonly string _serviceUrl;
 
         public GoogleGeocodingProvider()
         {
             // Read once per instance; a missing setting leaves the key null and it is put into the
             // request text as is.
             _applicationId = ConfigurationManager.AppSettings["MapGoogleKey"];
+            _serviceUrl = ConfigurationManager.AppSettings["MapGoogleUrl"] ?? "https://maps.googleapis.com";
         }
 
         /// <summary>
@@ -89,10 +91,9 @@ namespace WeldeMex.PriteRel.Lib.Geocoding.Providers
                 addressToLog = $"{addressLine}, {city}, {state}, {postalCode}, {countryName}";
                 address = BuildAddress(addressLine, city, state, postalCode, countryName);
             }
-            // The lookup text goes through UrlEncode and then through EscapeDataString before it
-            // is put into the query.
+            // The lookup text is URL-encoded once before it is put into the query.
             var encodedAddress = HttpUtility.UrlEncode(address);
-            var uri = $"https://maps.googleapis.com/maps/api/geocode/json?key={_applicationId}&address={Uri.EscapeDataString(encodedAddress)}&sensor=false";
+            var uri = $"{_serviceUrl}/maps/api/geocode/json?key={_applicationId}&address={encodedAddress}&sensor=false";
 
             var (googleGeocodingSpatialSearchResultDto, rawData) = GetParsedResponseData<GoogleGeocodingSpatialSearchResultDto>(uri);
             // Any status other than OK, or an empty result list, leaves the result with no
@@ -121,7 +122,7 @@ namespace WeldeMex.PriteRel.Lib.Geocoding.Providers
                     result.ProviderMunicipality = GetGoogleAddressPart(spatialItemDto, CityType);
                     result.ProviderMunicipalitySubdivision = GetGoogleAddressPart(spatialItemDto, "administrative_area_level_2");
                 }
-                if (!countryName.Equals(googleCountryName, StringComparison.CurrentCultureIgnoreCase) && !result.IsValid)
+                if (!countryName.Equals(googleCountryName, StringComparison.CurrentCultureIgnoreCase))
                 {
                     Console.WriteLine($"we failed: OUR COUNTRY:{countryName} - google's: {googleCountryName}");
                     return new GeocodingCoordinatesDto();
@@ -153,7 +154,7 @@ namespace WeldeMex.PriteRel.Lib.Geocoding.Providers
             var result = new GeocodingAddressDto();
             // Decimals are formatted with the current culture, so the latitude and longitude text
             // depends on it.
-            var uri = $"https://maps.googleapis.com/maps/api/geocode/json?latlng={latitude},{longitude}&key={_applicationId}&location_type=ROOFTOP&result_type=street_address";
+            var uri = $"{_serviceUrl}/maps/api/geocode/json?latlng={latitude},{longitude}&key={_applicationId}&location_type=ROOFTOP&result_type=street_address";
             var (googleGeocodingSpatialSearchResultDto, _) = GetParsedResponseData<GoogleGeocodingAddressSearchResultDto>(uri);
             if (googleGeocodingSpatialSearchResultDto.Status == GoogleGeocodingStatus.OK.ToString() && googleGeocodingSpatialSearchResultDto.Results.Any())
             {
