@@ -226,10 +226,7 @@ namespace WeldeMex.PriteRel.Lib
                 throw new Exception("Too many productMatchID's in parameter list!");
             }
 
-            // This uses the threshold field, which is set only by ProcessIPU. Here it is 0 on a
-            // new instance or keeps a previous call's value, not thresholdMinutes.
-            // thresholdMinutes is used only in the message itself.
-            DataView dv = GetProductMatchRecordsForPriceUpdateV5byProductMatchID(threshold, pMatchIDs.ToString()).DefaultView;
+            DataView dv = GetProductMatchRecordsForPriceUpdateV5byProductMatchID(thresholdMinutes, pMatchIDs.ToString()).DefaultView;
 
             for (int i = 0; i < dv.Count; i++)
             {

@@ -153,7 +153,8 @@ namespace WeldeMex.PriteRel.Lib
 				context,
 				true,
 				objectName,
-				objectID
+				objectID,
+				screenName
 			});
 		}
 
