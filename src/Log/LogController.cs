@@ -874,6 +874,11 @@ namespace WeldeMex.PriteRel.Log
 																	cmd.Parameters["exceptionSourceFile"].Value = sourceFile;
 																	cmd.Parameters["exceptionLOC"].Value = loc;
 																}
+																else
+																{
+																	cmd.Parameters["exceptionSourceFile"].Value = null;
+																	cmd.Parameters["exceptionLOC"].Value = null;
+																}
 															}
 															else
 															{

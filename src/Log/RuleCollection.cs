@@ -609,6 +609,8 @@ namespace WeldeMex.PriteRel.Log
                 throw new ArgumentNullException(applicationLogConnectionStr);
             }
             this.applicationLogConnectionStr = applicationLogConnectionStr;
+            // The base constructor started the first load before the string above was stored.
+            Reload(true);
         }
         protected override IDictionary<int, Rule> LoadDictionary()
         {
@@ -687,15 +689,15 @@ namespace WeldeMex.PriteRel.Log
 
         protected override bool ReloadRequired()
         {
-            // No update check is made while the base class reports that it is initializing.
-            if (Initializing)
+            // DateTime.MinValue means nothing has loaded successfully yet, so a full load is
+            // needed rather than an update check.
+            if (lastLoaded <= DateTime.MinValue)
             {
-                return false;
+                return true;
             }
 
-            // DateTime.MinValue means nothing has loaded successfully yet, so there is no
-            // threshold to ask the database about.
-            if (lastLoaded <= DateTime.MinValue)
+            // No update check is made while the base class reports that it is initializing.
+            if (Initializing)
             {
                 return false;
             }
