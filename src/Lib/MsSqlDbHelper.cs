@@ -21,7 +21,7 @@ namespace WeldeMex.PriteRel.Lib
 					command.Parameters.AddWithValue(kv.Key, kv.Value);
 
 			if (timeoutMilliseconds != 0)
-				command.CommandTimeout = timeoutMilliseconds;
+				command.CommandTimeout = (timeoutMilliseconds + 999) / 1000;
 
 			return command;
 		}

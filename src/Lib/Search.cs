@@ -463,9 +463,9 @@ namespace WeldeMex.PriteRel.Lib
                         throw ex;
                     }
 
-                    // Searches are logged only when the Debug setting is not true and the request
-                    // is classified as NotBot.
-                    if (!SafeCast.GetValue(ConfigurationManager.AppSettings["Debug"], false))
+                    // Searches are logged only when there is a request, the Debug setting is not
+                    // true and the request is classified as NotBot.
+                    if (context != null && !SafeCast.GetValue(ConfigurationManager.AppSettings["Debug"], false))
                     {
                         string hostAddress = context.Request.UserHostAddress;
                         string userAgent;
@@ -509,7 +509,7 @@ namespace WeldeMex.PriteRel.Lib
                     {
                         // The array order must match the casts in SendNoResultsEmail. The second
                         // element is the key used to de-duplicate e-mails.
-                        ParallelExecutor.Execute(context, SendNoResultsEmail, new object[]{searchTerms, string.Empty, keywords, countryID,
+                        ParallelExecutor.Execute(context, SendNoResultsEmail, new object[]{searchTerms, searchTerms, keywords, countryID,
                             manufacturers, categories != null ? categories[0] : 0, attributes, minPrice, maxPrice});
                     }
                 }

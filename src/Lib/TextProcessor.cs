@@ -945,8 +945,8 @@ namespace WeldeMex.PriteRel.Lib
         /// <returns></returns>
         public static string EscapeSingleQuote(string rawString)
         {
-            rawString = rawString.Replace("'", "&rsquo;");
-            return rawString.Replace("''", "\"");
+            rawString = rawString.Replace("''", "\"");
+            return rawString.Replace("'", "&rsquo;");
         }
 
         /// <summary>
