@@ -100,8 +100,6 @@ class Handler(BaseHTTPRequestHandler):
         try:
             if op in COMPRESSED_OPS and not gzipped:
                 raise Fault("%s expects a gzipped request (WSCompression)" % op)
-            body = gzip.decompress(raw) if gzipped else raw
-            params = self.read_params(body, op)
             actions = {
                 "SaveLogRecord": self.store.save_log_record,
                 "LookupManufacturerID": self.store.lookup_manufacturer_id,
@@ -110,7 +108,8 @@ class Handler(BaseHTTPRequestHandler):
             }
             if op not in actions:
                 raise Fault("Unknown SOAPAction: %s" % self.headers.get("SOAPAction"))
-            result = actions[op](params)
+            body = gzip.decompress(raw) if gzipped else raw
+            result = actions[op](self.read_params(body, op))
         except Fault as e:
             return self.reply(500, envelope("<soap:Fault><faultcode>soap:Client</faultcode>"
                                             "<faultstring>%s</faultstring><detail /></soap:Fault>" % escape(str(e))), gzipped)
