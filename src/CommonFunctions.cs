@@ -553,8 +553,7 @@ namespace WeldeMex.PriteRel
             {
                 randomSeed.GetBytes(buffer);
             }
-            // The 45 here limits the pick to the first 45 of the table's characters.
-            int character = (int)(BitConverter.ToUInt32(buffer, 0) % 45);
+            int character = (int)(BitConverter.ToUInt32(buffer, 0) % possibleCharacters.Length);
 
             return possibleCharacters[character];
         }
@@ -691,7 +690,7 @@ namespace WeldeMex.PriteRel
             public static bool IsValidUserPassword(string s)
             {
                 Regex regex = new Regex(@" ");
-                return regex.IsMatch(s);
+                return !regex.IsMatch(s);
             }
             #endregion
 

@@ -112,7 +112,7 @@ namespace WeldeMex.PriteRel.CachedDataManager {
                             swLoadObjectsCall.Start();
                             result = LoadObjects(objectKeys, currentTimeout, nonKeyParams);
                             swLoadObjectsCall.Stop();
-                            accumulatedStats.SetLoadObjectsCall(swLoadObjectsCall.ElapsedTicks, !secondAttempt, objectCount);
+                            accumulatedStats.SetLoadObjectsCall(swLoadObjectsCall.ElapsedTicks, secondAttempt, objectCount);
                         } else {
                             swLoadObjectsCall.Start();
                             IDictionary<TKey, TValue> partialResult = LoadObjects(objectKeys, currentTimeout, nonKeyParams);
@@ -350,9 +350,7 @@ namespace WeldeMex.PriteRel.CachedDataManager {
                 throw new ObjectDisposedException(GetType().Name + " instance is disposed.");
             }
 
-            // Builds the key with ToString() only, unlike GetObjects, which uses CacheKey for
-            // ICacheKey keys.
-            cacheController.ExpireCachedValue(keys.Select(key => { return cacheKeyPrefix + key.ToString(); }));
+            cacheController.ExpireCachedValue(keys.Select(key => { return cacheKeyPrefix + (isCacheKey ? ((ICacheKey)key).CacheKey : key.ToString()); }));
         }
 
         public event EventHandler Disposing;

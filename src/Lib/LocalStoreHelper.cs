@@ -445,7 +445,7 @@ namespace WeldeMex.PriteRel.Lib
 
             if (minutes >= 12)
             {
-                builder.Append(Convert.ToString(minutes - 12));
+                builder.Append(Convert.ToString(minutes > 12 ? minutes - 12 : minutes));
                 builder.Append("PM");
             }
             else

@@ -517,12 +517,11 @@ namespace WeldeMex.PriteRel.Lib
                 ParallelTaskHandle command = new ParallelTaskHandle(new StackTrace(false));
 
                 // When the executor is disabled by config the task runs inline on the caller's
-                // thread; the handle is returned but never marked started or completed, so waiting
-                // on it blocks forever.
+                // thread, and the handle is marked started and completed around it.
                 if (IsEnabled)
                     ThreadPool.QueueUserWorkItem(Executor, new TaskInfo(command, task, context, paramValues));
                 else
-                    task(paramValues);
+                    RunInline(command, task, paramValues);
 
                 return command;
             }
@@ -541,7 +540,7 @@ namespace WeldeMex.PriteRel.Lib
                 if (IsEnabled)
                     ThreadPool.QueueUserWorkItem(Executor, new TaskInfo(command, task, context, true, paramValues));
                 else
-                    task(paramValues);
+                    RunInline(command, task, paramValues);
 
                 return command;
             }
@@ -549,6 +548,16 @@ namespace WeldeMex.PriteRel.Lib
             {
                 throw new ArgumentNullException("task");
             }
+        }
+
+        private static void RunInline(ParallelTaskHandle command, ParallelTask task, object[] paramValues)
+        {
+            command.started = true;
+            command.startedTime = DateTime.Now;
+            command.startedEvent.Set();
+            task(paramValues);
+            command.completed = true;
+            command.completedEvent.Set();
         }
 
         public static void WaitForTaskCompletion(ParallelTaskHandle taskHandle)

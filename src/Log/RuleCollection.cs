@@ -432,11 +432,11 @@ namespace WeldeMex.PriteRel.Log
 
         public MessageType MatchApplicationLogType => this.matchApplicationLogType;
 
-        public string MatchApplicationNameRegex => this.matchApplicationNameRegex.ToString();
+        public string MatchApplicationNameRegex => this.matchApplicationNameRegex?.ToString();
 
-        public string MatchApplicationHeaderRegex => this.matchApplicationHeaderRegex.ToString();
+        public string MatchApplicationHeaderRegex => this.matchApplicationHeaderRegex?.ToString();
 
-        public string MatchMessageRegex => this.matchMessageRegex.ToString();
+        public string MatchMessageRegex => this.matchMessageRegex?.ToString();
 
         public IDictionary<string, Regex> ValueMatches => this.valueMatches;
 
