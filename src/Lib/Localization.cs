@@ -74,7 +74,7 @@ namespace WeldeMex.PriteRel.Lib
 			returnValue.Add(CountryTypes.DENMARK, new CultureInfo("da-DK"));
 			returnValue.Add(CountryTypes.HUNGARY, new CultureInfo("hu-HU"));
 			returnValue.Add(CountryTypes.VIETNAM, new CultureInfo("vi-VN"));
-			returnValue.Add(CountryTypes.SERBIA, new CultureInfo("sr-Cyrl-CS"));
+			returnValue.Add(CountryTypes.SERBIA, new CultureInfo("sr-Cyrl-RS"));
 			returnValue.Add(CountryTypes.NORWAY, new CultureInfo("nb-NO"));
 			returnValue.Add(CountryTypes.UKRAINE, new CultureInfo("uk-UA"));
 			returnValue.Add(CountryTypes.FINLAND, new CultureInfo("fi-FI"));
