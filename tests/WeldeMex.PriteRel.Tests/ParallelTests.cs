@@ -1,0 +1,101 @@
+using System;
+using System.IO;
+using System.Threading;
+using WeldeMex.PriteRel.Lib;
+using WeldeMex.PriteRel.Types;
+using Xunit;
+
+namespace WeldeMex.PriteRel.Tests
+{
+    public class ParallelTests
+    {
+        [Fact]
+        public void PacerCountsOccurrencesPerKeyAndInterval()
+        {
+            var pacer = new IntervalPacer<string>(TimeSpan.FromMilliseconds(300));
+            int count;
+            Assert.True(pacer.IsNewInterval("db down", out count));
+            Assert.Equal(1, count);
+            Assert.False(pacer.IsNewInterval("db down", out count));
+            Assert.Equal(2, count);
+            Assert.True(pacer.IsNewInterval("smtp down", out count));
+            Assert.Equal(1, count);
+            Thread.Sleep(450);
+            // The old occurrences fall out of the window and a new interval starts.
+            Assert.True(pacer.IsNewInterval("db down", out count));
+            Assert.Equal(1, count);
+        }
+
+        [Fact]
+        public void TasksRunAndTheirErrorsReachTheEventAndTheWaiter()
+        {
+            object context = new object();
+            Exception reported = null;
+            ParallelExecutorErrorEventHandler handler = e =>
+            {
+                if (e.Context == context)
+                {
+                    reported = e.Exception;
+                    e.CancelLog = true;
+                }
+            };
+            ParallelExecutor.OnParallelExecutorError += handler;
+            try
+            {
+                int sum = 0;
+                var done = ParallelExecutor.Execute(context, values => sum = (int)values[0] + (int)values[1], 2, 3);
+                ParallelExecutor.WaitForTaskCompletion(done, TimeSpan.FromSeconds(10));
+                Assert.True(done.Started && done.Completed);
+                Assert.Equal(5, sum);
+
+                var failed = ParallelExecutor.Execute(context, values => { throw new InvalidOperationException("no stock"); });
+                var thrown = Assert.Throws<ParallelTaskException>(() => ParallelExecutor.WaitForTaskCompletion(failed, TimeSpan.FromSeconds(10)));
+                Assert.Equal("no stock", thrown.InnerException.Message);
+                Assert.IsType<InvalidOperationException>(reported);
+
+                var release = new ManualResetEvent(false);
+                var slow = ParallelExecutor.ExecuteWithoutTimeout(context, values => release.WaitOne());
+                Assert.Throws<TimeoutException>(() => ParallelExecutor.WaitForTaskCompletion(slow, TimeSpan.FromMilliseconds(200)));
+                release.Set();
+                ParallelExecutor.WaitForTaskCompletion(slow, TimeSpan.FromSeconds(10));
+                Assert.Throws<ArgumentNullException>(() => ParallelExecutor.Execute(context, null));
+            }
+            finally
+            {
+                ParallelExecutor.OnParallelExecutorError -= handler;
+            }
+        }
+
+        [Fact]
+        public void DisabledExecutorRunsInlineAndMarksTheHandle()
+        {
+            // EnableParallelExecutor is read from the configuration, so this runs in an AppDomain
+            // whose configuration turns the executor off.
+            string config = Path.Combine(Path.GetTempPath(), "priterel-inline-" + Guid.NewGuid() + ".config");
+            File.WriteAllText(config, "<configuration><appSettings><add key=\"EnableParallelExecutor\" value=\"false\" /></appSettings></configuration>");
+            var setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config };
+            AppDomain domain = AppDomain.CreateDomain("inline", null, setup);
+            try
+            {
+                domain.DoCallBack(RunInline);
+                Assert.Equal("inline:True:True", domain.GetData("result"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                File.Delete(config);
+            }
+        }
+
+        private static void RunInline()
+        {
+            int thread = 0;
+            var handle = ParallelExecutor.Execute(null, values => thread = Thread.CurrentThread.ManagedThreadId);
+            bool inline = thread == Thread.CurrentThread.ManagedThreadId && !ParallelExecutor.IsEnabled;
+            // An unmarked handle would make WaitForTaskCompletion wait forever.
+            if (handle.Started && handle.Completed)
+                ParallelExecutor.WaitForTaskCompletion(handle, TimeSpan.FromSeconds(5));
+            AppDomain.CurrentDomain.SetData("result", (inline ? "inline" : "queued") + ":" + handle.Started + ":" + handle.Completed);
+        }
+    }
+}
