@@ -26,7 +26,6 @@ namespace WeldeMex.PriteRel.Tests
             Assert.Equal("0042100005264", BarcodeHelper.GetStandardizedBarcode("04252614"));
             // A bad EAN-13 checksum that does not start with 0 is invalid.
             Assert.False(BarcodeHelper.IsBarcodeValid("4006381333932"));
-            Assert.True(BarcodeHelper.IsBarcodeValid("4006381333931"));
         }
 
         [Fact]

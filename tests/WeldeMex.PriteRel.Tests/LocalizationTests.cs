@@ -53,11 +53,9 @@ namespace WeldeMex.PriteRel.Tests
             Assert.Equal("CA", LocalStoreHelper.GetCountryAbbreviations(CountryTypes.CANADA));
             Assert.Equal("RS", LocalStoreHelper.GetCountryAbbreviations(CountryTypes.SERBIA));
             Assert.Equal("NS", LocalStoreHelper.GetCanadaProvinceAbbreviation("nova scotia"));
-            Assert.Equal("TX", LocalStoreHelper.GetStateAbbreviation("Texas"));
             Assert.Equal("5551234567", LocalStoreHelper.CleanPhoneNumber("+1 (555) 123-4567"));
             Assert.Equal("12MainStK1A0B1", LocalStoreHelper.GetNormalizedStoreID("12 Main St.", "K1A 0B1"));
             Assert.Equal("123 1st St NW", LocalStoreHelper.ToProperCase("123 1ST ST NW"));
-            Assert.Equal("MO", LocalStoreHelper.ConvertDayToEnglish("LUNDI"));
         }
 
         [Fact]

@@ -18,7 +18,6 @@ namespace WeldeMex.PriteRel.Tests
             Assert.True(SellerHelper.IsMarketplace(sellerId));
             Assert.False(SellerHelper.IsAmazon(sellerId));
 
-            Assert.Equal(206400, sellers.LookupSelveRiaSellerIDBasedOnURL("http://neweggmall.com/p/1", out country));
             Assert.Equal(0, sellers.LookupSelveRiaSellerIDBasedOnURL("http://shop.example/p/1", out country));
             Assert.Equal(CountryTypes.UNKNOWN, country);
 

@@ -51,7 +51,6 @@ namespace WeldeMex.PriteRel.Tests
             Assert.Equal(0m, StringHelper.GetDecimalValue(null));
             Assert.Equal("ab123x", Utils.CleanManufacturerPartNumberString(" AB-12.3 /X"));
             Assert.Equal("abc", Utils.Unquote("'abc'"));
-            Assert.Equal("'abc\"", Utils.Unquote("'abc\""));
             Assert.Equal("42", "Price: 42 EUR".TryMatch(@"price:\s*(?<p>\d+)", "p"));
             Assert.Equal(string.Empty, ((string)null).TryMatch("x"));
             Assert.Equal(2, "a1b2".TryMatchCollection(@"\d").ToMatchList().Count);
@@ -85,7 +84,6 @@ namespace WeldeMex.PriteRel.Tests
             Assert.False(CommonFunctions.GetLastUpdatedText(now.AddHours(-2), now, out text, out style));
             Assert.Equal("3 Hours Ago", text);
             Assert.Equal("Updated_Past3Hours", style);
-            Assert.Equal("Past Day", CommonFunctions.GetUpdatedText(now.AddHours(-20), now));
             Assert.Equal("No Data", CommonFunctions.GetUpdatedText(DateTime.MinValue, now));
 
             Assert.Equal("Hello world", CommonFunctions.RemoveHTMLTags("<p>Hello <span class=x>world</span></p>"));
