@@ -66,25 +66,30 @@ namespace WeldeMex.PriteRel.Tests
             }
         }
 
-        [Fact]
-        public void DisabledExecutorRunsInlineAndMarksTheHandle()
+        // EnableParallelExecutor and MaxParallelTaskRuntimeSec are read from the configuration, so
+        // these run in an AppDomain whose configuration sets them.
+        private static object RunWithSetting(string key, string value, CrossAppDomainDelegate callback)
         {
-            // EnableParallelExecutor is read from the configuration, so this runs in an AppDomain
-            // whose configuration turns the executor off.
-            string config = Path.Combine(Path.GetTempPath(), "priterel-inline-" + Guid.NewGuid() + ".config");
-            File.WriteAllText(config, "<configuration><appSettings><add key=\"EnableParallelExecutor\" value=\"false\" /></appSettings></configuration>");
+            string config = Path.Combine(Path.GetTempPath(), "priterel-" + Guid.NewGuid() + ".config");
+            File.WriteAllText(config, "<configuration><appSettings><add key=\"" + key + "\" value=\"" + value + "\" /></appSettings></configuration>");
             var setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config };
-            AppDomain domain = AppDomain.CreateDomain("inline", null, setup);
+            AppDomain domain = AppDomain.CreateDomain(key, null, setup);
             try
             {
-                domain.DoCallBack(RunInline);
-                Assert.Equal("inline:True:True", domain.GetData("result"));
+                domain.DoCallBack(callback);
+                return domain.GetData("result");
             }
             finally
             {
                 AppDomain.Unload(domain);
                 File.Delete(config);
             }
+        }
+
+        [Fact]
+        public void DisabledExecutorRunsInlineAndMarksTheHandle()
+        {
+            Assert.Equal("inline:True:True", RunWithSetting("EnableParallelExecutor", "false", RunInline));
         }
 
         private static void RunInline()
@@ -96,6 +101,36 @@ namespace WeldeMex.PriteRel.Tests
             if (handle.Started && handle.Completed)
                 ParallelExecutor.WaitForTaskCompletion(handle, TimeSpan.FromSeconds(5));
             AppDomain.CurrentDomain.SetData("result", (inline ? "inline" : "queued") + ":" + handle.Started + ":" + handle.Completed);
+        }
+
+        [Fact]
+        public void TaskOverItsRuntimeIsAbortedAndReported()
+        {
+            Assert.Equal("aborted:ran out of execution time", RunWithSetting("MaxParallelTaskRuntimeSec", "1", RunTooLong));
+        }
+
+        private static void RunTooLong()
+        {
+            string reported = null;
+            ParallelExecutor.OnParallelExecutorError += e =>
+            {
+                if (e.Exception is ParallelTaskException)
+                    reported = e.Exception.Message;
+                e.CancelLog = true;
+            };
+            bool finished = false;
+            var handle = ParallelExecutor.Execute(null, values => { Thread.Sleep(20000); finished = true; });
+            string result;
+            try
+            {
+                ParallelExecutor.WaitForTaskCompletion(handle, TimeSpan.FromSeconds(15));
+                result = "not aborted";
+            }
+            catch (ParallelTaskException ex)
+            {
+                result = (finished ? "finished" : "aborted") + ":" + (ex.Message.Contains("ran out of execution time") && reported == ex.Message ? "ran out of execution time" : ex.Message);
+            }
+            AppDomain.CurrentDomain.SetData("result", result);
         }
     }
 }
