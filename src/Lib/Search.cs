@@ -522,6 +522,15 @@ namespace WeldeMex.PriteRel.Lib
         #region SyncProducts
         private static void _SyncProducts(params object[] parameters)
         {
+            IEnumerable<int> productIDs = (IEnumerable<int>)parameters[0];
+            using (TextIndexServiceSoapClient textIndexService = new TextIndexServiceSoapClient())
+            {
+                textIndexService.Endpoint.Address = new System.ServiceModel.EndpointAddress(textIndexURL);
+                foreach (int productID in productIDs)
+                {
+                    textIndexService.StartSyncProductInfo(productID);
+                }
+            }
         }
 
         public static void SyncProducts(HttpContext context, IEnumerable<int> productIDs)
