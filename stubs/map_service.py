@@ -5,15 +5,17 @@ Answers the four requests the two providers send, computed from the address tabl
 map_addresses.json beside this file (or --addresses):
   Azure Maps  GET /search/address/json?countrySet=..&query=..&subscription-key=..        (forward)
               GET /search/address/reverse/json?query=lat,lon&subscription-key=..         (reverse)
+              GET /search/address/xml?api-version=1.0&query=..&subscription-key=..       (forward, XML)
   Google      GET /maps/api/geocode/json?address=..&key=..                               (forward)
               GET /maps/api/geocode/json?latlng=lat,lng&key=..                            (reverse)
 A forward query matches an entry when its first comma part is the entry's street line
 ("106 Main St") or name, and the entry's city or postal code is another part; Azure keeps only
-entries in countrySet, Google prefers entries whose country is named in the query. A reverse
+entries in countrySet (the XML search: whose country code is the query's last part, as
+BingAddressHelper sends "addressLine,city,state,postalCode,US"), Google prefers entries whose country is named in the query. A reverse
 query takes the nearest entry within 50 m. An entry with "services": ["google"] is known only to
 Google. As the real services do, a request without a key is refused: Azure with HTTP 401,
-Google with status REQUEST_DENIED; an unknown address gives Azure's empty result list and
-Google's ZERO_RESULTS.
+Google with status REQUEST_DENIED; an unknown address gives Azure's empty result list (in XML a
+document with no position) and Google's ZERO_RESULTS.
 
 Run: python3 stubs/map_service.py [--host 127.0.0.1] [--port 8092] [--addresses FILE]
 """
@@ -23,6 +25,7 @@ import math
 import os
 import re
 import sys
+import xml.etree.ElementTree as ET
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import parse_qs, urlsplit
 
@@ -108,6 +111,24 @@ def azure_forward(q):
                  "results": results}
 
 
+def azure_xml(q):
+    query = q.get("query", "")
+    country = query.split(",")[-1].strip().upper()
+    found = [e for e in forward_matches(query, "azure") if e["country_code"] == country]
+    root = ET.Element("searchAddressResponse")
+    ET.SubElement(ET.SubElement(root, "summary"), "numResults").text = str(len(found))
+    results = ET.SubElement(root, "results")
+    for e in found:
+        result = ET.SubElement(results, "result")
+        address = ET.SubElement(result, "address")
+        for name, value in azure_address(e).items():
+            ET.SubElement(address, name).text = value
+        position = ET.SubElement(result, "position")
+        ET.SubElement(position, "lat").text = str(e["lat"])
+        ET.SubElement(position, "lon").text = str(e["lon"])
+    return 200, root
+
+
 def azure_reverse(q):
     e = nearest(q.get("query", ""), "azure")
     addresses = [{"address": azure_address(e), "position": f"{e['lat']},{e['lon']}"}] if e else []
@@ -133,13 +154,16 @@ class Handler(BaseHTTPRequestHandler):
     def do_GET(self):
         url = urlsplit(self.path)
         q = {k: v[0] for k, v in parse_qs(url.query).items()}
-        if url.path in ("/search/address/json", "/search/address/reverse/json"):
+        if url.path in ("/search/address/json", "/search/address/reverse/json", "/search/address/xml"):
             if not q.get("subscription-key"):
                 status, body = 401, {"error": {"code": "401 Unauthorized",
                                                "message": "Missing subscription key."}}
+            elif url.path == "/search/address/xml":
+                status, body = azure_xml(q)
             else:
                 status, body = (azure_forward if url.path == "/search/address/json" else azure_reverse)(q)
-            count = len(body.get("results", body.get("addresses", [])))
+            count = len(body.findall("results/result")) if isinstance(body, ET.Element) else \
+                len(body.get("results", body.get("addresses", [])))
         elif url.path == "/maps/api/geocode/json":
             if not q.get("key"):
                 status, body = 200, {"error_message": "You must use an API key to authenticate each request.",
@@ -150,9 +174,10 @@ class Handler(BaseHTTPRequestHandler):
         else:
             status, body, count = 404, {"error": {"code": "NotFound", "message": url.path}}, 0
         self.log_message("%s -> %s, results: %s", url.path, status, count)
-        data = json.dumps(body).encode("utf-8")
+        xml = isinstance(body, ET.Element)
+        data = ET.tostring(body, encoding="utf-8") if xml else json.dumps(body).encode("utf-8")
         self.send_response(status)
-        self.send_header("Content-Type", "application/json; charset=utf-8")
+        self.send_header("Content-Type", ("application/xml" if xml else "application/json") + "; charset=utf-8")
         self.send_header("Content-Length", str(len(data)))
         self.end_headers()
         self.wfile.write(data)

@@ -46,7 +46,7 @@ namespace WeldeMex.PriteRel.Lib
             }
 
             var query = HttpUtility.UrlEncode(string.Format("{0},{1},{2},{3},{4}", addressLine, city, state, postalCode, countryType));
-            string method = $@"https://atlas.microsoft.com/search/address/xml?api-version=1.0&query={query}&subscription-key={mapStr}";
+            string method = $@"{ConfigurationManager.AppSettings["MapUrl"] ?? "https://atlas.microsoft.com"}/search/address/xml?api-version=1.0&query={query}&subscription-key={mapStr}";
 
             try
             {

@@ -1,3 +1,4 @@
+using WeldeMex.PriteRel.Lib;
 using WeldeMex.PriteRel.Lib.Geocoding;
 using WeldeMex.PriteRel.Types;
 using Xunit;
@@ -43,6 +44,22 @@ namespace WeldeMex.PriteRel.Tests
             Assert.Equal("500 Oregon District", address.Address);
             Assert.Equal("Dayton", address.City);
             Assert.Equal("OH", address.State);
+        }
+
+        [Fact]
+        public void XmlSearchSetsCoordinatesAndAddressParts()
+        {
+            // Known addresses only: an unknown one makes SetCoordinates sleep 15 s before its retry.
+            string addressLine = "221B Baker St", postalCode = "NW1 6XE", city = "London", state = "";
+#pragma warning disable CS0618
+            BingAddressHelper.SetCoordinates(ShortCountryTypes.GB, ref addressLine, ref postalCode, ref city, ref state, out decimal? latitude, out decimal? longitude);
+            Assert.Equal(new decimal?[] { 51.5238m, -0.1586m }, new[] { latitude, longitude });
+            Assert.Equal(new[] { "221B Baker St", "NW1 6XE", "London", "ENG" }, new[] { addressLine, postalCode, city, state });
+            addressLine = "Lincoln Books"; postalCode = "62701"; city = "springfield"; state = "Illinois";
+            BingAddressHelper.SetCoordinates(ShortCountryTypes.US, ref addressLine, ref postalCode, ref city, ref state, out latitude, out longitude);
+#pragma warning restore CS0618
+            Assert.Equal(new decimal?[] { 39.8017m, -89.6436m }, new[] { latitude, longitude });
+            Assert.Equal(new[] { "106 Main St", "62701", "Springfield", "IL" }, new[] { addressLine, postalCode, city, state });
         }
 
         [Fact]
