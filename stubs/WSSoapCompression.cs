@@ -98,14 +98,11 @@ namespace WSSoapCompression
 
         private void Compress()
         {
-            var compressed = new MemoryStream();
             this.newStream.Position = 0;
-            using (var gzip = new GZipStream(compressed, this.level, true))
+            using (var gzip = new GZipStream(this.oldStream, this.level, true))
             {
                 this.newStream.CopyTo(gzip);
             }
-            compressed.Position = 0;
-            compressed.CopyTo(this.oldStream);
             this.oldStream.Flush();
         }
 
