@@ -545,9 +545,12 @@ namespace WeldeMex.PriteRel.Lib
         {
             if (digits.Length != 14) return false;
 
-            // Checksum validity is judged on the 13 digits left after the leading 0 is dropped.
-            // With any other leading digit, the check runs on the first 13 digits instead.
-            return BarcodeHelper.IsValidEAN13(ConvertGTIN14ToEAN13(digits));
+            // The GTIN-14 weights alternate 3,1 starting at the first digit, and the total
+            // including the check digit must be a multiple of 10.
+            int sum = digits[0] * 3 + digits[1] + digits[2] * 3 + digits[3] + digits[4] * 3 + digits[5] + digits[6] * 3
+                + digits[7] + digits[8] * 3 + digits[9] + digits[10] * 3 + digits[11] + digits[12] * 3 + digits[13];
+
+            return (sum % 10 == 0);
         }
 
         public static bool IsValidGTIN13(int[] digits)
