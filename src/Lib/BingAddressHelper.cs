@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.Globalization;
 using System.Net;
 using System.Web;
 using System.Xml;
@@ -75,11 +76,11 @@ namespace WeldeMex.PriteRel.Lib
                 }
 
                 // When there are several results, the last position wins. Coordinates are parsed
-                // with the current culture's decimal format.
+                // with the invariant culture's decimal format.
                 foreach (XmlNode p in positions)
                 {
-                    latitude = decimal.Parse(p["lat"].InnerText);
-                    longitude = decimal.Parse(p["lon"].InnerText);
+                    latitude = decimal.Parse(p["lat"].InnerText, CultureInfo.InvariantCulture);
+                    longitude = decimal.Parse(p["lon"].InnerText, CultureInfo.InvariantCulture);
                 }
 
                 var elements = xml.GetElementsByTagName("address");
@@ -88,8 +89,8 @@ namespace WeldeMex.PriteRel.Lib
                     // Returned address parts replace the caller's values only when they are
                     // non-empty. postalCode is optional in the response, so it gets a null check
                     // first.
-                    addressLine = string.IsNullOrEmpty(element["streetNumber"].InnerText) && string.IsNullOrEmpty(element["streetName"].InnerText) ? addressLine :
-                                         element["streetNumber"].InnerText + " " + element["streetName"].InnerText;
+                    addressLine = string.IsNullOrEmpty(element["streetNumber"]?.InnerText) && string.IsNullOrEmpty(element["streetName"]?.InnerText) ? addressLine :
+                                         (element["streetNumber"]?.InnerText + " " + element["streetName"]?.InnerText).Trim();
                     state = string.IsNullOrEmpty(element["countrySubdivision"].InnerText) ? state : element["countrySubdivision"].InnerText;
                     city = string.IsNullOrEmpty(element["municipality"].InnerText) ? city : element["municipality"].InnerText;
 
