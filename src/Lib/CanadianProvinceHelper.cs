@@ -38,7 +38,7 @@ namespace WeldeMex.PriteRel.Lib
 			canadianProvinceHash.Add("Burlington", "Ontario");
 			canadianProvinceHash.Add("Cambridge", "Ontario");
 			canadianProvinceHash.Add("Carleton", "Ontario");
-			canadianProvinceHash.Add("Clarence-Rockland", "Ontario");
+			canadianProvinceHash.Add("Clarence Rockland", "Ontario");
 			canadianProvinceHash.Add("Chatham", "Ontario");
 			canadianProvinceHash.Add("Cobourg", "Ontario");
 			canadianProvinceHash.Add("Collingwood", "Ontario");
@@ -267,7 +267,7 @@ namespace WeldeMex.PriteRel.Lib
 			canadianProvinceHash.Add("Montreal", "Quebec");
 			canadianProvinceHash.Add("MontréAl", "Quebec");
 			canadianProvinceHash.Add("Montreal Nord", "Quebec");
-			canadianProvinceHash.Add("Pointe-Claire", "Quebec");
+			canadianProvinceHash.Add("Pointe Claire", "Quebec");
 			canadianProvinceHash.Add("Quebec", "Quebec");
 			canadianProvinceHash.Add("Repentigny", "Quebec");
 			canadianProvinceHash.Add("Rimouski", "Quebec");
