@@ -888,7 +888,7 @@ namespace WeldeMex.PriteRel.Lib
                                     altMpn++)
                                 {
                                     ProductAlternateManufacturerPartNumberInsert(NewProductID,
-                                    newProduct.AlternateManufacturerPartNumbers[altMpn].ManufacturerPartNumber, newProduct.Manufacturer.ManufacturerID);
+                                    newProduct.AlternateManufacturerPartNumbers[altMpn].ManufacturerPartNumber, (newProduct.Manufacturer != null ? newProduct.Manufacturer.ManufacturerID : 0));
                                 }
                             }
                         }
@@ -1126,10 +1126,10 @@ namespace WeldeMex.PriteRel.Lib
                 }
                 finally
                 {
-                    // The reader stays null if Open or ExecuteReader throws. In that case this
-                    // line throws a NullReferenceException that replaces the original exception,
-                    // and the connection close below is skipped.
-                    currentDataReader.Close();
+                    // The reader stays null if Open or ExecuteReader throws, so it is closed
+                    // only when it was created.
+                    if (currentDataReader != null)
+                        currentDataReader.Close();
 
                     if (currentDBConnection != null)
                         if (currentDBConnection.State != ConnectionState.Closed)
