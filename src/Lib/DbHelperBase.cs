@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.Data.Common;
+using System.Globalization;
 using System.Linq;
 
 namespace WeldeMex.PriteRel.Lib
@@ -74,9 +75,9 @@ namespace WeldeMex.PriteRel.Lib
 			}
 			if (obj.GetType() == typeof(DateTime))
 			{
-				return "'" + obj.ToString() + "'";
+				return "'" + ((DateTime)obj).ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "'";
 			}
-			return obj.ToString();
+			return Convert.ToString(obj, CultureInfo.InvariantCulture);
 		}
 
 		protected virtual string FormatRows(DataTable table, bool includeReadOnlyColumns = true, bool includePrimaryKeyColumns = true)
@@ -257,6 +258,10 @@ namespace WeldeMex.PriteRel.Lib
 			}
 			string key = table.PrimaryKey[0].ColumnName;
 			int[] array = table.AsEnumerable().Select((DataRow r) => r.Field<int>(key)).ToArray();
+			if (array.Length == 0)
+			{
+				return array;
+			}
 			string query = $"SELECT {FormatField(key)} FROM {FormatField(table.TableName)} WHERE {FormatField(key)} IN ({string.Join(",", array)})";
 			HashSet<int> hashSet = new HashSet<int>(SelectArray<int>(connection, query));
 			DataTable dataTable = table.Clone();
