@@ -31,7 +31,7 @@ namespace WeldeMex.PriteRel.Lib
 					npgsqlCommand.Parameters.AddWithValue("_externalipaddress", externalIPAddress);
 					NpgsqlParameter npgsqlParameter = new NpgsqlParameter();
 					npgsqlParameter.Direction = ParameterDirection.Input;
-					npgsqlParameter.NpgsqlDbType = NpgsqlDbType.Date;
+					npgsqlParameter.NpgsqlDbType = NpgsqlDbType.Timestamp;
 					npgsqlParameter.Value = requestDateTime;
 					npgsqlParameter.ParameterName = "_requestdatetime";
 					npgsqlCommand.Parameters.Add(npgsqlParameter);

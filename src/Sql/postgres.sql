@@ -3,7 +3,7 @@
 --   Lib/TrafficCopHelper.InsertDbUpdateDebugRecordPostgres -> spwebrequestinsert     (connection string "TrafficCOP_PG")
 -- Npgsql 4.1 calls a CommandType.StoredProcedure command as SELECT * FROM name("_processid" := $1, ...): the
 -- parameters are bound by name, so each function takes exactly the names the C# code adds, with the types it
--- sends (string -> text, int -> integer, NpgsqlDbType.Date -> date), listed in the same order.
+-- sends (string -> text, int -> integer, NpgsqlDbType.Timestamp -> timestamp), listed in the same order.
 -- Load it into the database both connection strings point at: psql -h 127.0.0.1 -U priterel -d priterel -f postgres.sql
 
 CREATE TABLE IF NOT EXISTS automatchresult (
@@ -13,7 +13,7 @@ CREATE TABLE IF NOT EXISTS automatchresult (
 	sellerid           integer,
 	productid          integer,
 	externalipaddress  text,
-	requestdatetime    date,
+	requestdatetime    timestamp,
 	errormessage       varchar(500),
 	contentpackage     text
 );
@@ -24,7 +24,7 @@ CREATE OR REPLACE FUNCTION spautomatchresultinsert(
 	_sellerid integer,
 	_productid integer,
 	_externalipaddress text,
-	_requestdatetime date,
+	_requestdatetime timestamp,
 	_errormessage text,
 	_contentpackage text)
 RETURNS void LANGUAGE sql AS $$

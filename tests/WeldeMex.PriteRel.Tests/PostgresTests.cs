@@ -35,7 +35,7 @@ namespace WeldeMex.PriteRel.Tests
             string processID = Guid.NewGuid().ToString();
             new DbHelper_Postgre().InsertAutoMatchResultPostgres(processID, 7, 12, 345678, "10.1.2.3", "no offer matched", "{\"offers\":[]}", new DateTime(2026, 3, 9, 17, 45, 30));
 
-            Assert.Equal(new object[] { 7, 12, 345678, "10.1.2.3", new DateTime(2026, 3, 9), "no offer matched", "{\"offers\":[]}" }, ReadRow("AutoMatch_PG", AutoMatchSql, processID));
+            Assert.Equal(new object[] { 7, 12, 345678, "10.1.2.3", new DateTime(2026, 3, 9, 17, 45, 30), "no offer matched", "{\"offers\":[]}" }, ReadRow("AutoMatch_PG", AutoMatchSql, processID));
         }
 
         [Fact]
