@@ -60,12 +60,12 @@ namespace WeldeMex.PriteRel.Lib.Geocoding.Providers
                         rawString = rawString.Substring(indexOfSpace + 1, rawString.Length - indexOfSpace - 1).Trim();
                     }
                 }
-                // This matches "and" anywhere, including inside words such as "Grand", whenever it
+                // This matches "and" only as a separate word, whenever it
                 // appears within the first 10 characters.
-                indexOf = rawString.IndexOf("and", 0, StringComparison.CurrentCultureIgnoreCase);
+                indexOf = rawString.IndexOf(" and ", 0, StringComparison.CurrentCultureIgnoreCase);
                 if (indexOf > 0 && indexOf < 10)
                 {
-                    rawString = rawString.Substring(indexOf + 3, rawString.Length - indexOf - 3).Trim();
+                    rawString = rawString.Substring(indexOf + 5, rawString.Length - indexOf - 5).Trim();
                     var indexOfSpace = rawString.IndexOf(' ', 0);
                     if (indexOfSpace > 0 && indexOfSpace < 4)
                     {
