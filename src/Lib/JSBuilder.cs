@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 
 namespace WeldeMex.PriteRel.Lib
@@ -52,6 +53,12 @@ namespace WeldeMex.PriteRel.Lib
 			return sb.ToString();
 		}
 
+		private static string FormatValue ( object value )
+		{
+			if(value is bool) return ((bool)value) ? "true" : "false";
+			return Convert.ToString(value, CultureInfo.InvariantCulture);
+		}
+
 		/// <summary>
 		/// The name is appended unencoded, so callers must pass a valid JavaScript property name.
 		/// </summary>
@@ -87,7 +94,7 @@ namespace WeldeMex.PriteRel.Lib
 			sb.Append("document.");
 			sb.Append(name);
 			sb.Append("=");
-			sb.Append(value);
+			sb.Append(value.ToString(CultureInfo.InvariantCulture));
 			sb.Append(";\n");
 		}
 
@@ -96,7 +103,7 @@ namespace WeldeMex.PriteRel.Lib
 			sb.Append("document.");
 			sb.Append(name);
 			sb.Append("=");
-			sb.Append(value);
+			sb.Append(value.ToString(CultureInfo.InvariantCulture));
 			sb.Append(";\n");
 		}
 
@@ -105,7 +112,7 @@ namespace WeldeMex.PriteRel.Lib
 			sb.Append("document.");
 			sb.Append(name);
 			sb.Append("=");
-			sb.Append(value);
+			sb.Append(value.ToString(CultureInfo.InvariantCulture));
 			sb.Append(";\n");
 		}
 
@@ -139,7 +146,7 @@ namespace WeldeMex.PriteRel.Lib
 
 		/// <summary>
 		/// A single numeric argument to the JavaScript Array constructor sets the length instead of
-		/// adding an element. So a lone int, double or decimal is written afterwards as an index
+		/// adding an element. So a lone number is written afterwards as an index
 		/// assignment. For example, {5} gives "document.x=new Array();" followed by
 		/// "document.x[0]=5;".
 		/// </summary>
@@ -167,7 +174,7 @@ namespace WeldeMex.PriteRel.Lib
 				}
 				else
 				{
-					if(len == 1 && (type == typeof(int) || type == typeof(double) || type == typeof(decimal)))
+					if(len == 1 && (type == typeof(int) || type == typeof(double) || type == typeof(decimal) || type == typeof(float) || type == typeof(byte) || type == typeof(long)))
 					{
 						hasMinLengthValue = true;
 						// Skipping here leaves the constructor call empty. The value is emitted
@@ -175,7 +182,7 @@ namespace WeldeMex.PriteRel.Lib
 						continue;
 					}
 
-					sb.Append(value.ToString());
+					sb.Append(FormatValue(value));
 				}
 			}
 
@@ -186,7 +193,7 @@ namespace WeldeMex.PriteRel.Lib
 				sb.Append("document.");
 				sb.Append(name);
 				sb.Append("[0]=");
-				sb.Append(values[0].ToString());
+				sb.Append(FormatValue(values[0]));
 				sb.Append(";\n");
 			}
 		}
