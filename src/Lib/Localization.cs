@@ -142,6 +142,7 @@ namespace WeldeMex.PriteRel.Lib
 				case CountryTypes.ESTONIA:
 				case CountryTypes.SLOVAKIA:
 				case CountryTypes.LATVIA:
+				case CountryTypes.LITHUANIA:
 					return "€";
 				case CountryTypes.POLAND:
 					return "zł";
