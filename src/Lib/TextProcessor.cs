@@ -656,8 +656,14 @@ namespace WeldeMex.PriteRel.Lib
               words = new string[1] { keywords };
               return keywords;
            }
-           string processedKeyWords = noiseWordsFilter.Replace(
-                 KeepOnlyAlphaNumericAndQuotes(keywords).Trim(), " ").Trim();
+           string processedKeyWords = KeepOnlyAlphaNumericAndQuotes(keywords).Trim();
+           string processedKeyWordsPrev = null;
+           // Adjacent noise words need more than one pass, so the replacement repeats until stable.
+           while (processedKeyWords != processedKeyWordsPrev)
+           {
+              processedKeyWordsPrev = processedKeyWords;
+              processedKeyWords = noiseWordsFilter.Replace(processedKeyWordsPrev, " ").Trim();
+           }
            // The noise-word replacement leaves double spaces. Collapsing them keeps Split(' ')
            // from producing empty tokens, which the word[0] checks below would fail on.
            while (processedKeyWords.Contains("  "))
@@ -896,7 +902,7 @@ namespace WeldeMex.PriteRel.Lib
             // nothing changes.
             for (int i = 0, l = str.Length; i < l; i++)
             {
-                int character = char.ConvertToUtf32(str, i);
+                int character = str[i];
 
                 if (character > 13 && character < 32) // chars 0-13 don't indicate an end of tag. 14-31 are control characters.
                     val = val != null ? val.Replace(str[i], ' ') : str.Replace(str[i], ' ');
