@@ -61,11 +61,11 @@ namespace WeldeMex.PriteRel.Lib
                     }
                     cmd.Parameters.AddWithValue("_errormessage", errorMessage);
 
-                    // The request time is sent as a Date, so the time-of-day part is dropped by
-                    // the parameter type.
+                    // The request time is sent as a Timestamp, so the time-of-day part is kept
+                    // by the parameter type.
                     Npgsql.NpgsqlParameter dateParam = new Npgsql.NpgsqlParameter();
                     dateParam.Direction = ParameterDirection.Input;
-                    dateParam.NpgsqlDbType = NpgsqlTypes.NpgsqlDbType.Date;
+                    dateParam.NpgsqlDbType = NpgsqlTypes.NpgsqlDbType.Timestamp;
                     dateParam.Value = requestDateTime;
                     dateParam.ParameterName = "_requestdatetime";
                     cmd.Parameters.Add(dateParam);

@@ -47,7 +47,7 @@ CREATE TABLE IF NOT EXISTS webrequest (
 	responsesizebytes  integer,
 	responsestatuscode text,
 	errormessage       varchar(500),
-	requestdatetime    date
+	requestdatetime    timestamp
 );
 
 CREATE OR REPLACE FUNCTION spwebrequestinsert(
@@ -62,7 +62,7 @@ CREATE OR REPLACE FUNCTION spwebrequestinsert(
 	_responsesizebytes integer,
 	_responsestatuscode text,
 	_errormessage text,
-	_requestdatetime date)
+	_requestdatetime timestamp)
 RETURNS void LANGUAGE sql AS $$
 	INSERT INTO webrequest (processid, processtypeid, sellerid, productid, fetchurl, externalipaddress,
 		requestagentstring, responsetimems, responsesizebytes, responsestatuscode, errormessage, requestdatetime)

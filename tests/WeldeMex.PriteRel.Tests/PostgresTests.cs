@@ -58,7 +58,7 @@ namespace WeldeMex.PriteRel.Tests
             new TrafficCopHelper().InsertDbUpdateDebugRecordPostgres(processID, 3, 12, 345678, "http://127.0.0.1/p?id=1", "10.1.2.3", "PriteRelBot/1.0", 250, 40960, "200", "", new DateTime(2026, 3, 9, 23, 59, 59));
 
             object[] row = ReadRow("TrafficCOP_PG", "SELECT processtypeid, sellerid, productid, fetchurl, externalipaddress, requestagentstring, responsetimems, responsesizebytes, responsestatuscode, errormessage, requestdatetime FROM webrequest WHERE processid = @p", processID);
-            Assert.Equal(new object[] { 3, 12, 345678, "http://127.0.0.1/p?id=1", "10.1.2.3", "PriteRelBot/1.0", 250, 40960, "200", "", new DateTime(2026, 3, 9) }, row);
+            Assert.Equal(new object[] { 3, 12, 345678, "http://127.0.0.1/p?id=1", "10.1.2.3", "PriteRelBot/1.0", 250, 40960, "200", "", new DateTime(2026, 3, 9, 23, 59, 59) }, row);
         }
     }
 }
