@@ -62,7 +62,7 @@ namespace WeldeMex.PriteRel.Lib
                 // The value is escaped before matching, so the url must hold it in escaped form;
                 // the match ignores case.
                 string param = queryParam + "=" + Uri.EscapeDataString(value);
-                int indx = url.IndexOf(param, qIndex, StringComparison.InvariantCultureIgnoreCase);
+                int indx = FindPair(url, param, qIndex);
                 if (indx > -1)
                 {
                     int paramLength = param.Length;
@@ -152,7 +152,7 @@ namespace WeldeMex.PriteRel.Lib
             if (qIndex > -1)
             {
                 string param = queryParam + "=" + Uri.EscapeDataString(oldValue);
-                int indx = url.IndexOf(param, qIndex, StringComparison.InvariantCultureIgnoreCase);
+                int indx = FindPair(url, param, qIndex);
                 if (indx > -1)
                 {
                     // Keeps the parameter name as passed, not the casing found in the url, and
@@ -170,6 +170,23 @@ namespace WeldeMex.PriteRel.Lib
             {
                 return url + "?" + queryParam + "=" + Uri.EscapeDataString(newValue);
             }
+        }
+
+        private static int FindPair(string url, string param, int qIndex)
+        {
+            int indx = url.IndexOf(param, qIndex + 1, StringComparison.InvariantCultureIgnoreCase);
+            while (indx > -1)
+            {
+                int after = indx + param.Length;
+                if ((url[indx - 1] == '?' || url[indx - 1] == '&') && (after >= url.Length || url[after] == '&' || url[after] == '#'))
+                {
+                    return indx;
+                }
+
+                indx = url.IndexOf(param, indx + 1, StringComparison.InvariantCultureIgnoreCase);
+            }
+
+            return -1;
         }
     }
 }
