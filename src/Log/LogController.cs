@@ -631,10 +631,9 @@ namespace WeldeMex.PriteRel.Log
 
 		public static void LogApplicationLog(string header, string message, MessageType messageType)
 		{
-			// While the event log handle is null this method returns, so the lazy
-			// GetApplicationLog call further down is never reached and no event-log entry is
+			// When no event log can be opened this method returns and no event-log entry is
 			// written.
-			if (applicationLog == null)
+			if (applicationLog == null && !string.IsNullOrEmpty(processID) && (applicationLog = GetApplicationLog()) == null)
 			{
 				return;  //no event log
 			}
@@ -791,8 +790,8 @@ namespace WeldeMex.PriteRel.Log
 		{
 			object value;
 			// A detail found here is moved from the dictionary into its own column and removed, so
-			// it is not repeated in the "values" text. This changes the dictionary the caller
-			// passed in.
+			// it is not repeated in the "values" text. This changes only the entry's own copy of
+			// the dictionary.
 			if (messsageEntry.Parameters.TryGetValue(detailName, out value))
 			{
 				cmd.Parameters[detailName].Value = value;
@@ -806,7 +805,7 @@ namespace WeldeMex.PriteRel.Log
 
 		private static void InvokeDBLogTask()
 		{
-			if (insertDBLogMessageTask == null)
+			if (insertDBLogMessageTask == null || insertDBLogMessageTask.IsCompleted)
 			{
 				bool lockTaken = false;
 				insertDBLogMessageTaskLock.TryEnter(ref lockTaken);
@@ -814,7 +813,7 @@ namespace WeldeMex.PriteRel.Log
 				{
 					try
 					{
-						if (insertDBLogMessageTask == null)
+						if (insertDBLogMessageTask == null || insertDBLogMessageTask.IsCompleted)
 						{
 							insertDBLogMessageTask = Task.Factory.StartNew(() =>
 							{
@@ -846,9 +845,9 @@ namespace WeldeMex.PriteRel.Log
 												MessageEntry messageEntry;
 												// Each entry is peeked, sent and dequeued only in
 												// the finally block, so an entry is removed even
-												// when ExecuteNonQuery throws. A deadlock retry
-												// therefore resumes with the next entry rather than
-												// resending the one that failed.
+												// when ExecuteNonQuery throws, except on a deadlock
+												// or timeout, which leaves it queued so the retry
+												// resends it.
 												while (dbLogQueue.TryPeek(out messageEntry))
 												{
 													try
@@ -899,9 +898,20 @@ namespace WeldeMex.PriteRel.Log
 
 														cmd.ExecuteNonQuery();
 													}
+													catch (SqlException sqlEx)
+													{
+														if (sqlEx.Message.Contains("deadlock") || sqlEx.Message.Contains("Timeout"))
+														{
+															messageEntry = null;
+														}
+														throw;
+													}
 													finally
 													{
-														dbLogQueue.TryDequeue(out messageEntry);
+														if (messageEntry != null)
+														{
+															dbLogQueue.TryDequeue(out messageEntry);
+														}
 													}
 												}
 											}
@@ -986,7 +996,7 @@ namespace WeldeMex.PriteRel.Log
 				return;
 			}
 
-			var messageEntry = new MessageEntry() { Header = header, Message = message, MessageType = messageType, Parameters = parameters };
+			var messageEntry = new MessageEntry() { Header = header, Message = message, MessageType = messageType, Parameters = parameters == null ? null : new Dictionary<string, object>(parameters) };
 			dbLogQueue.Enqueue(messageEntry);
 
 			InvokeDBLogTask();
