@@ -71,10 +71,10 @@ namespace WeldeMex.PriteRel.Types
             {
                 // Strips leading zeros from the trailing digit run, so "0012345678905" and
                 // "12345678905" both reduce to "12345678905" and compare equal.
-                thisUPC = Regex.Match(thisUPC, @"0*(?<result>[1-9]\d+?)$").Groups["result"].ToString().Trim();
-                thatUPC = Regex.Match(thatUPC, @"0*(?<result>[1-9]\d+?)$").Groups["result"].ToString().Trim();
+                thisUPC = Regex.Match(thisUPC, @"0*(?<result>[1-9]\d+?)(?=\D*$)").Groups["result"].ToString().Trim();
+                thatUPC = Regex.Match(thatUPC, @"0*(?<result>[1-9]\d+?)(?=\D*$)").Groups["result"].ToString().Trim();
 
-                if (thisUPC == thatUPC)
+                if (thisUPC.Length > 0 && thisUPC == thatUPC)
                 {
                     upcsEqual = true;
                 }
