@@ -12,6 +12,9 @@ namespace WeldeMex.PriteRel.Tests
             Assert.Equal("0036000291452", BarcodeHelper.GetStandardizedBarcode("036000291452", out isValid));
             Assert.True(isValid);
             Assert.False(BarcodeHelper.IsBarcodeValid("12345"));
+            // A GTIN-14 with packaging indicator 1 is checked over all 14 digits.
+            Assert.True(BarcodeHelper.IsBarcodeValid("10036000291459"));
+            Assert.False(BarcodeHelper.IsBarcodeValid("40063813339317"));
         }
 
         [Fact]

@@ -24,6 +24,7 @@ namespace WeldeMex.PriteRel.Tests
             Assert.False(mpn.StringEquals("ab123"));
             Assert.True(new _ManufacturerPartNumber("UPC 0012345678905").UPCsEqual("12345678905"));
             Assert.False(new _ManufacturerPartNumber("12345").UPCsEqual("12345"));
+            Assert.False(new _ManufacturerPartNumber("0012345678905A").UPCsEqual("0098765432109A"));
             Assert.Throws<Exception>(() => mpn.ManufacturerPartNumber = new string('x', 51));
 
             var list = new DistinctList();

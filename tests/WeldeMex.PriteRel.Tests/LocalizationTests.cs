@@ -29,6 +29,7 @@ namespace WeldeMex.PriteRel.Tests
                 Assert.Equal("03/05/2024 02:07 PM", Localization.FormatDateTime(CountryTypes.UNITED_STATES, date));
                 Assert.Equal("05/03/2024 14:07", Localization.FormatDateTime(CountryTypes.FRANCE, date));
                 Assert.Equal("de-DE", Localization.GetCountryCultureInfo(CountryTypes.GERMANY).Name);
+                Assert.Equal("€", Localization.GetCurrencySign(CountryTypes.LITHUANIA));
             }
             finally
             {
@@ -44,6 +45,7 @@ namespace WeldeMex.PriteRel.Tests
             Assert.Equal("British Columbia", CanadianProvinceHelper.GetCanadianProvince("Fort-St-John"));
             Assert.Equal("Quebec", CanadianProvinceHelper.GetCanadianProvince("Sainte-Julie"));
             Assert.Equal("Quebec", CanadianProvinceHelper.GetCanadianProvince("D.D.O."));
+            Assert.Equal("Quebec", CanadianProvinceHelper.GetCanadianProvince("Pointe-Claire"));
             Assert.Null(CanadianProvinceHelper.GetCanadianProvince("Springfield"));
         }
 

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using WeldeMex.PriteRel.Extensions;
 using WeldeMex.PriteRel.Lib;
 using Xunit;
@@ -17,6 +19,9 @@ namespace WeldeMex.PriteRel.Tests
             Assert.Equal("http://a/p?x=1", UrlProcessor.RemoveQueryParameter("http://a/p?y=2&x=1", "y", "2"));
             Assert.Equal("http://a/p", UrlProcessor.RemoveQueryParameter("http://a/p?y=2", "Y", "2"));
             Assert.Equal("http://a/p?x=1&z=3", UrlProcessor.RemoveQueryParameter("http://a/p?x=1&y=a%20b&z=3", "y", "a b"));
+            // Only a whole pair matches, not the end of another name or the start of another value.
+            Assert.Equal("http://a/p?xy=2", UrlProcessor.RemoveQueryParameter("http://a/p?xy=2&y=2", "y", "2"));
+            Assert.Equal("http://a/p?y=20&y=3", UrlProcessor.ReplaceQueryParameter("http://a/p?y=20&y=2", "y", "2", "3"));
             Assert.Equal("http://a/p?x=1&y=3&z=0", UrlProcessor.ReplaceQueryParameter("http://a/p?x=1&y=2&z=0", "y", "2", "3"));
             Assert.Equal("http://a/p?x=1&y=3", UrlProcessor.ReplaceQueryParameter("http://a/p?x=1", "y", "2", "3"));
             Assert.Equal("http://a/p?y=3", UrlProcessor.ReplaceQueryParameter("http://a/p", "y", "2", "3"));
@@ -28,12 +33,25 @@ namespace WeldeMex.PriteRel.Tests
         public void JavaScriptLiteralsAreEncoded()
         {
             Assert.Equal("document.name='O\\'Neil \\u003cb\\u003e\\n';\n", JSBuilder.SetVariables("name", "O'Neil <b>\n"));
-            string js = JSBuilder.SetVariables(new Dictionary<string, object>
+            CultureInfo saved = Thread.CurrentThread.CurrentCulture;
+            // Numbers are written with a decimal point under a comma-decimal server culture too.
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            string js;
+            try
             {
-                { "on", true }, { "n", 5 }, { "b", (byte)7 }, { "tags", new object[] { "a", 2 } }, { "one", new object[] { 4 } }
-            });
+                js = JSBuilder.SetVariables(new Dictionary<string, object>
+                {
+                    { "on", true }, { "n", 5 }, { "b", (byte)7 }, { "tags", new object[] { "a", 2 } }, { "one", new object[] { 4 } },
+                    { "price", 1.5m }, { "flags", new object[] { true, 0.5 } }, { "f", new object[] { 2.5f } }
+                });
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = saved;
+            }
             Assert.Equal("document.on=true;\ndocument.n=5;\ndocument.b=7;\ndocument.tags=new Array('a',2);\n"
-                + "document.one=new Array();\ndocument.one[0]=4;\n", js);
+                + "document.one=new Array();\ndocument.one[0]=4;\ndocument.price=1.5;\ndocument.flags=new Array(true,0.5);\n"
+                + "document.f=new Array();\ndocument.f[0]=2.5;\n", js);
             Assert.Throws<ArgumentException>(() => JSBuilder.SetVariables(new Dictionary<string, object> { { "d", DateTime.Now } }));
         }
 
