@@ -27,29 +27,29 @@ namespace WeldeMex.PriteRel.Lib
         {
             try
             {
-                string hack;
+                string logFilePath;
                 
                 try
                 {
-                    hack = System.Configuration.ConfigurationManager.AppSettings["errorLogFilePath"].ToString(); 
+                    logFilePath = System.Configuration.ConfigurationManager.AppSettings["errorLogFilePath"].ToString(); 
                 }
                 catch
                 {
-                    hack = @"c:/";
+                    logFilePath = @"c:/";
                 }
 
                 // Ensures one trailing slash so the file name joins correctly; an empty configured
                 // path throws here and the whole write is silently skipped.
-                if (hack.Substring(hack.Length - 1, 1) != @"/")
+                if (logFilePath.Substring(logFilePath.Length - 1, 1) != @"/")
                 {
-                    hack = hack + @"/";
+                    logFilePath = logFilePath + @"/";
                 }
 
                 // One file per month and day with no year, so the same date in a later year
                 // appends to the same file. Example: March 5 gives ERRORLOG_3_5.txt.
-                hack = hack + "ERRORLOG_" + DateTime.Now.Month.ToString() + "_" + DateTime.Now.Day.ToString() + ".txt";
-                FileInfo file = new FileInfo(hack);
-                FileStream fs = new FileStream(hack, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                logFilePath = logFilePath + "ERRORLOG_" + DateTime.Now.Month.ToString() + "_" + DateTime.Now.Day.ToString() + ".txt";
+                FileInfo file = new FileInfo(logFilePath);
+                FileStream fs = new FileStream(logFilePath, FileMode.OpenOrCreate, FileAccess.ReadWrite);
                 StreamWriter sw = new StreamWriter(fs);
                 // Seeking to the end appends to an existing file instead of overwriting it from
                 // the start.
@@ -76,26 +76,26 @@ namespace WeldeMex.PriteRel.Lib
         {
             try
             {
-                string hack;
+                string logFilePath;
                 
                 try
                 {
-                    hack = System.Configuration.ConfigurationManager.AppSettings["applicationStatusFilePath"].ToString();
+                    logFilePath = System.Configuration.ConfigurationManager.AppSettings["applicationStatusFilePath"].ToString();
                 } 
                 catch
                 {
-                    hack = @"c:/";
+                    logFilePath = @"c:/";
                 }
 
-                if (hack.Substring(hack.Length - 1, 1) != @"/")
+                if (logFilePath.Substring(logFilePath.Length - 1, 1) != @"/")
                 {
-                    hack = hack + @"/";
+                    logFilePath = logFilePath + @"/";
                 }
 
-                hack = hack + "INFOLOG_" + DateTime.Now.Month.ToString() + "_" + DateTime.Now.Day.ToString() + ".txt";
-                FileInfo file = new FileInfo(hack);
+                logFilePath = logFilePath + "INFOLOG_" + DateTime.Now.Month.ToString() + "_" + DateTime.Now.Day.ToString() + ".txt";
+                FileInfo file = new FileInfo(logFilePath);
                 
-                FileStream fs = new FileStream(hack, FileMode.OpenOrCreate, FileAccess.ReadWrite);                
+                FileStream fs = new FileStream(logFilePath, FileMode.OpenOrCreate, FileAccess.ReadWrite);                
                 StreamWriter sw = new StreamWriter(fs);
                 
                 sw.BaseStream.Seek(0, SeekOrigin.End);
@@ -514,16 +514,16 @@ namespace WeldeMex.PriteRel.Lib
         {
             if (task != null)
             {
-                ParallelTaskHandle command = new ParallelTaskHandle(new StackTrace(false));
+                ParallelTaskHandle taskHandle = new ParallelTaskHandle(new StackTrace(false));
 
                 // When the executor is disabled by config the task runs inline on the caller's
                 // thread, and the handle is marked started and completed around it.
                 if (IsEnabled)
-                    ThreadPool.QueueUserWorkItem(Executor, new TaskInfo(command, task, context, paramValues));
+                    ThreadPool.QueueUserWorkItem(Executor, new TaskInfo(taskHandle, task, context, paramValues));
                 else
-                    RunInline(command, task, paramValues);
+                    RunInline(taskHandle, task, paramValues);
 
-                return command;
+                return taskHandle;
             }
             else
             {
@@ -535,14 +535,14 @@ namespace WeldeMex.PriteRel.Lib
         {
             if (task != null)
             {
-                ParallelTaskHandle command = new ParallelTaskHandle(new StackTrace(false));
+                ParallelTaskHandle taskHandle = new ParallelTaskHandle(new StackTrace(false));
 
                 if (IsEnabled)
-                    ThreadPool.QueueUserWorkItem(Executor, new TaskInfo(command, task, context, true, paramValues));
+                    ThreadPool.QueueUserWorkItem(Executor, new TaskInfo(taskHandle, task, context, true, paramValues));
                 else
-                    RunInline(command, task, paramValues);
+                    RunInline(taskHandle, task, paramValues);
 
-                return command;
+                return taskHandle;
             }
             else
             {
@@ -550,14 +550,14 @@ namespace WeldeMex.PriteRel.Lib
             }
         }
 
-        private static void RunInline(ParallelTaskHandle command, ParallelTask task, object[] paramValues)
+        private static void RunInline(ParallelTaskHandle taskHandle, ParallelTask task, object[] paramValues)
         {
-            command.started = true;
-            command.startedTime = DateTime.Now;
-            command.startedEvent.Set();
+            taskHandle.started = true;
+            taskHandle.startedTime = DateTime.Now;
+            taskHandle.startedEvent.Set();
             task(paramValues);
-            command.completed = true;
-            command.completedEvent.Set();
+            taskHandle.completed = true;
+            taskHandle.completedEvent.Set();
         }
 
         public static void WaitForTaskCompletion(ParallelTaskHandle taskHandle)
