@@ -84,39 +84,39 @@ namespace WeldeMex.PriteRel.Lib
 		{
 			Dictionary<string, string> tableSchema = GetTableSchema(table.TableName);
 			HashSet<DataColumn> primaryKeyColumns = (table.PrimaryKey != null) ? new HashSet<DataColumn>(table.PrimaryKey) : new HashSet<DataColumn>();
-			System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
+			System.Text.StringBuilder rowsText = new System.Text.StringBuilder();
 			foreach (DataRow row in table.Rows)
 			{
-				bool first = stringBuilder.Length == 0;
-				if (stringBuilder.Length > 0)
+				bool first = rowsText.Length == 0;
+				if (rowsText.Length > 0)
 				{
-					stringBuilder.Append(",");
+					rowsText.Append(",");
 				}
-				List<string> list = new List<string>();
+				List<string> rowValues = new List<string>();
 				foreach (DataColumn column in table.Columns)
 				{
 					if (IsColumnIncluded(column, includeReadOnlyColumns, includePrimaryKeyColumns, primaryKeyColumns))
 					{
-						list.Add(FormatRowValue(row[column], (tableSchema != null && tableSchema.ContainsKey(column.ColumnName)) ? tableSchema[column.ColumnName] : null, first));
+						rowValues.Add(FormatRowValue(row[column], (tableSchema != null && tableSchema.ContainsKey(column.ColumnName)) ? tableSchema[column.ColumnName] : null, first));
 					}
 				}
-				stringBuilder.AppendFormat("({0})", string.Join(",", list));
+				rowsText.AppendFormat("({0})", string.Join(",", rowValues));
 			}
-			return stringBuilder.ToString();
+			return rowsText.ToString();
 		}
 
 		protected virtual string[] GetColumnNames(DataTable table, bool includeReadOnlyColumns = true, bool includePrimaryKeyColumns = true)
 		{
 			HashSet<DataColumn> primaryKeyColumns = (table.PrimaryKey != null) ? new HashSet<DataColumn>(table.PrimaryKey) : new HashSet<DataColumn>();
-			List<string> list = new List<string>();
+			List<string> columnNames = new List<string>();
 			foreach (DataColumn column in table.Columns)
 			{
 				if (IsColumnIncluded(column, includeReadOnlyColumns, includePrimaryKeyColumns, primaryKeyColumns))
 				{
-					list.Add(column.ColumnName);
+					columnNames.Add(column.ColumnName);
 				}
 			}
-			return list.ToArray();
+			return columnNames.ToArray();
 		}
 
 		protected virtual Dictionary<string, string> GetTableSchema(string table)
@@ -141,21 +141,21 @@ namespace WeldeMex.PriteRel.Lib
 		{
 			if (limit > 0 && table.Rows.Count > limit)
 			{
-				int num = 0;
+				int affectedRows = 0;
 				for (int i = 0; i < table.Rows.Count; i += limit)
 				{
-					DataTable dataTable = table.Clone();
+					DataTable subset = table.Clone();
 					foreach (DataRow item in table.AsEnumerable().OfType<DataRow>().Skip(i)
 						.Take(limit))
 					{
-						dataTable.ImportRow(item);
+						subset.ImportRow(item);
 					}
-					if (dataTable.Rows.Count > 0)
+					if (subset.Rows.Count > 0)
 					{
-						num += callback(dataTable);
+						affectedRows += callback(subset);
 					}
 				}
-				return num;
+				return affectedRows;
 			}
 			return callback(table);
 		}
@@ -223,8 +223,7 @@ namespace WeldeMex.PriteRel.Lib
 			}
 			if (table.Rows.Count > 0)
 			{
-				DataColumn[] array = table.PrimaryKey;
-				foreach (DataColumn dataColumn in array)
+				foreach (DataColumn dataColumn in table.PrimaryKey)
 				{
 					dataColumn.ReadOnly = true;
 				}
@@ -257,29 +256,29 @@ namespace WeldeMex.PriteRel.Lib
 				throw new InvalidOperationException();
 			}
 			string key = table.PrimaryKey[0].ColumnName;
-			int[] array = table.AsEnumerable().Select((DataRow r) => r.Field<int>(key)).ToArray();
-			if (array.Length == 0)
+			int[] keys = table.AsEnumerable().Select((DataRow r) => r.Field<int>(key)).ToArray();
+			if (keys.Length == 0)
 			{
-				return array;
+				return keys;
 			}
-			string query = $"SELECT {FormatField(key)} FROM {FormatField(table.TableName)} WHERE {FormatField(key)} IN ({string.Join(",", array)})";
-			HashSet<int> hashSet = new HashSet<int>(SelectArray<int>(connection, query));
-			DataTable dataTable = table.Clone();
-			DataTable dataTable2 = table.Clone();
+			string query = $"SELECT {FormatField(key)} FROM {FormatField(table.TableName)} WHERE {FormatField(key)} IN ({string.Join(",", keys)})";
+			HashSet<int> existingKeys = new HashSet<int>(SelectArray<int>(connection, query));
+			DataTable rowsToUpdate = table.Clone();
+			DataTable rowsToInsert = table.Clone();
 			foreach (DataRow row in table.Rows)
 			{
-				if (hashSet.Contains(row.Field<int>(key)))
+				if (existingKeys.Contains(row.Field<int>(key)))
 				{
-					dataTable.ImportRow(row);
+					rowsToUpdate.ImportRow(row);
 				}
 				else
 				{
-					dataTable2.ImportRow(row);
+					rowsToInsert.ImportRow(row);
 				}
 			}
-			Update(connection, dataTable, partition, timeoutMilliseconds);
-			Insert(connection, dataTable2, partition, timeoutMilliseconds);
-			return array;
+			Update(connection, rowsToUpdate, partition, timeoutMilliseconds);
+			Insert(connection, rowsToInsert, partition, timeoutMilliseconds);
+			return keys;
 		}
 
 		public int[] Merge(DataTable table, int partition = 0, int timeoutMilliseconds = 0)
@@ -292,17 +291,17 @@ namespace WeldeMex.PriteRel.Lib
 
 		public int Select(TConnection connection, string query, Dictionary<string, object> parameters, SelectorDelegate selector, int timeoutMilliseconds = 0)
 		{
-			int num = 0;
+			int rowCount = 0;
 			using (DbDataReader dbDataReader = CreateCommand(FormatQuery(query), connection, parameters, timeoutMilliseconds).ExecuteReader())
 			{
 				while (dbDataReader.Read())
 				{
 					selector(dbDataReader);
-					num++;
+					rowCount++;
 				}
 				dbDataReader.Close();
 			}
-			return num;
+			return rowCount;
 		}
 
 		public int Select(TConnection connection, string query, SelectorDelegate selector, int timeoutMilliseconds = 0)
@@ -370,12 +369,11 @@ namespace WeldeMex.PriteRel.Lib
 
 		public T[] SelectArray<T>(TConnection connection, string query, object value, int timeoutMilliseconds = 0)
 		{
-			Dictionary<string, object> obj = new Dictionary<string, object> { 
+			return SelectArray<T>(connection, query, new Dictionary<string, object> { 
 			{
 				"value",
 				value
-			} };
-			return SelectArray<T>(connection, query, obj, timeoutMilliseconds);
+			} }, timeoutMilliseconds);
 		}
 
 		public T[] SelectArray<T>(string query, Dictionary<string, object> parameters = null, int timeoutMilliseconds = 0)
@@ -388,12 +386,11 @@ namespace WeldeMex.PriteRel.Lib
 
 		public T[] SelectArray<T>(string query, object value, int timeoutMilliseconds = 0)
 		{
-			Dictionary<string, object> obj = new Dictionary<string, object> { 
+			return SelectArray<T>(query, new Dictionary<string, object> { 
 			{
 				"value",
 				value
-			} };
-			return SelectArray<T>(query, obj, timeoutMilliseconds);
+			} }, timeoutMilliseconds);
 		}
 
 		public Dictionary<T1, T2> SelectDictionary<T1, T2>(TConnection connection, string query, Dictionary<string, object> parameters, int timeoutMilliseconds = 0)
@@ -408,12 +405,11 @@ namespace WeldeMex.PriteRel.Lib
 
 		public Dictionary<T1, T2> SelectDictionary<T1, T2>(TConnection connection, string query, object value, int timeoutMilliseconds = 0)
 		{
-			Dictionary<string, object> obj = new Dictionary<string, object> { 
+			return SelectDictionary<T1, T2>(connection, query, new Dictionary<string, object> { 
 			{
 				"value",
 				value
-			} };
-			return SelectDictionary<T1, T2>(connection, query, obj, timeoutMilliseconds);
+			} }, timeoutMilliseconds);
 		}
 
 		public Dictionary<T1, T2> SelectDictionary<T1, T2>(string query, Dictionary<string, object> parameters = null, int timeoutMilliseconds = 0)
@@ -426,12 +422,11 @@ namespace WeldeMex.PriteRel.Lib
 
 		public Dictionary<T1, T2> SelectDictionary<T1, T2>(string query, object value, int timeoutMilliseconds = 0)
 		{
-			Dictionary<string, object> obj = new Dictionary<string, object> { 
+			return SelectDictionary<T1, T2>(query, new Dictionary<string, object> { 
 			{
 				"value",
 				value
-			} };
-			return SelectDictionary<T1, T2>(query, obj, timeoutMilliseconds);
+			} }, timeoutMilliseconds);
 		}
 
 		public DataRow SelectDataRow(TConnection connection, string query, Dictionary<string, object> parameters = null, int timeoutMilliseconds = 0)
@@ -446,12 +441,11 @@ namespace WeldeMex.PriteRel.Lib
 
 		public DataRow SelectDataRow(TConnection connection, string query, object value, int timeoutMilliseconds = 0)
 		{
-			Dictionary<string, object> obj = new Dictionary<string, object> { 
+			return SelectDataRow(connection, query, new Dictionary<string, object> { 
 			{
 				"value",
 				value
-			} };
-			return SelectDataRow(connection, query, obj, timeoutMilliseconds);
+			} }, timeoutMilliseconds);
 		}
 
 		public DataRow SelectDataRow(string query, Dictionary<string, object> parameters = null, int timeoutMilliseconds = 0)
@@ -464,12 +458,11 @@ namespace WeldeMex.PriteRel.Lib
 
 		public DataRow SelectDataRow(string query, object value, int timeoutMilliseconds = 0)
 		{
-			Dictionary<string, object> obj = new Dictionary<string, object> { 
+			return SelectDataRow(query, new Dictionary<string, object> { 
 			{
 				"value",
 				value
-			} };
-			return SelectDataRow(query, obj, timeoutMilliseconds);
+			} }, timeoutMilliseconds);
 		}
 
 		public DataTable SelectDataTable(TConnection connection, string query, Dictionary<string, object> parameters = null, int timeoutMilliseconds = 0)
@@ -484,12 +477,11 @@ namespace WeldeMex.PriteRel.Lib
 
 		public DataTable SelectDataTable(TConnection connection, string query, object value, int timeoutMilliseconds = 0)
 		{
-			Dictionary<string, object> obj = new Dictionary<string, object> { 
+			return SelectDataTable(connection, query, new Dictionary<string, object> { 
 			{
 				"value",
 				value
-			} };
-			return SelectDataTable(connection, query, obj, timeoutMilliseconds);
+			} }, timeoutMilliseconds);
 		}
 
 		public DataTable SelectDataTable(string query, Dictionary<string, object> parameters = null, int timeoutMilliseconds = 0)
@@ -502,33 +494,30 @@ namespace WeldeMex.PriteRel.Lib
 
 		public DataTable SelectDataTable(string query, object value, int timeoutMilliseconds = 0)
 		{
-			Dictionary<string, object> obj = new Dictionary<string, object> { 
+			return SelectDataTable(query, new Dictionary<string, object> { 
 			{
 				"value",
 				value
-			} };
-			return SelectDataTable(query, obj, timeoutMilliseconds);
+			} }, timeoutMilliseconds);
 		}
 
 		public T SelectValue<T>(TConnection connection, string query, Dictionary<string, object> parameters = null, int timeoutMilliseconds = 0)
 		{
-			object obj = null;
-			obj = CreateCommand(FormatQuery(query), connection, parameters, timeoutMilliseconds).ExecuteScalar();
-			if (obj != null && typeof(T) == typeof(int) && obj.GetType() == typeof(long))
+			object result = CreateCommand(FormatQuery(query), connection, parameters, timeoutMilliseconds).ExecuteScalar();
+			if (result != null && typeof(T) == typeof(int) && result.GetType() == typeof(long))
 			{
-				return (T)Convert.ChangeType(obj, typeof(int));
+				return (T)Convert.ChangeType(result, typeof(int));
 			}
-			return (T)obj;
+			return (T)result;
 		}
 
 		public T SelectValue<T>(TConnection connection, string query, object value, int timeoutMilliseconds = 0)
 		{
-			Dictionary<string, object> obj = new Dictionary<string, object> { 
+			return SelectValue<T>(connection, query, new Dictionary<string, object> { 
 			{
 				"value",
 				value
-			} };
-			return SelectValue<T>(connection, query, obj, timeoutMilliseconds);
+			} }, timeoutMilliseconds);
 		}
 
 		public T SelectValue<T>(string query, Dictionary<string, object> parameters = null, int timeoutMilliseconds = 0)
@@ -541,12 +530,11 @@ namespace WeldeMex.PriteRel.Lib
 
 		public T SelectValue<T>(string query, object value, int timeoutMilliseconds = 0)
 		{
-			Dictionary<string, object> obj = new Dictionary<string, object> { 
+			return SelectValue<T>(query, new Dictionary<string, object> { 
 			{
 				"value",
 				value
-			} };
-			return SelectValue<T>(query, obj, timeoutMilliseconds);
+			} }, timeoutMilliseconds);
 		}
 	}
 }
