@@ -100,7 +100,7 @@ namespace WeldeMex.PriteRel.Lib
 
                     // When the output value is DBNull, it falls back to 0, which means "no product
                     // found".
-                    result = (int)SafeCast.GetDBValue(currentCommand.Parameters["@productID"].Value, 0);
+                    result = SafeCast.GetDBValue(currentCommand.Parameters["@productID"].Value, 0);
                 }
                 finally
                 {
@@ -877,7 +877,7 @@ namespace WeldeMex.PriteRel.Lib
                                 currentCommand.Parameters.AddWithValue("@releaseDate", newProduct.ReleaseDate);
 
                             currentCommand.ExecuteNonQuery();
-                            NewProductID = (int)SafeCast.GetDBValue(currentCommand.Parameters["@plpID"].Value, 0);
+                            NewProductID = SafeCast.GetDBValue(currentCommand.Parameters["@plpID"].Value, 0);
 
                             //flag for alt MPN's to be done after product
                             if (NewProductID > 0 &&

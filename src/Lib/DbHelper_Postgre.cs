@@ -29,23 +29,23 @@ namespace WeldeMex.PriteRel.Lib
 					npgsqlCommand.Parameters.AddWithValue("_sellerid", sellerID);
 					npgsqlCommand.Parameters.AddWithValue("_productid", productID);
 					npgsqlCommand.Parameters.AddWithValue("_externalipaddress", externalIPAddress);
-					NpgsqlParameter npgsqlParameter = new NpgsqlParameter();
-					npgsqlParameter.Direction = ParameterDirection.Input;
-					npgsqlParameter.NpgsqlDbType = NpgsqlDbType.Timestamp;
-					npgsqlParameter.Value = requestDateTime;
-					npgsqlParameter.ParameterName = "_requestdatetime";
-					npgsqlCommand.Parameters.Add(npgsqlParameter);
+					NpgsqlParameter requestDateTimeParameter = new NpgsqlParameter();
+					requestDateTimeParameter.Direction = ParameterDirection.Input;
+					requestDateTimeParameter.NpgsqlDbType = NpgsqlDbType.Timestamp;
+					requestDateTimeParameter.Value = requestDateTime;
+					requestDateTimeParameter.ParameterName = "_requestdatetime";
+					npgsqlCommand.Parameters.Add(requestDateTimeParameter);
 					if (errorMessage.Length > 500)
 					{
 						errorMessage = errorMessage.Substring(0, 499);
 					}
 					npgsqlCommand.Parameters.AddWithValue("_errormessage", errorMessage);
-					NpgsqlParameter npgsqlParameter2 = new NpgsqlParameter();
-					npgsqlParameter2.Direction = ParameterDirection.Input;
-					npgsqlParameter2.NpgsqlDbType = NpgsqlDbType.Text;
-					npgsqlParameter2.Value = contentPackageText;
-					npgsqlParameter2.ParameterName = "_contentpackage";
-					npgsqlCommand.Parameters.Add(npgsqlParameter2);
+					NpgsqlParameter contentPackageParameter = new NpgsqlParameter();
+					contentPackageParameter.Direction = ParameterDirection.Input;
+					contentPackageParameter.NpgsqlDbType = NpgsqlDbType.Text;
+					contentPackageParameter.Value = contentPackageText;
+					contentPackageParameter.ParameterName = "_contentpackage";
+					npgsqlCommand.Parameters.Add(contentPackageParameter);
 					npgsqlCommand.ExecuteNonQuery();
 				}
 			}

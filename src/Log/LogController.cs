@@ -1009,7 +1009,7 @@ namespace WeldeMex.PriteRel.Log
 		/// <param name="message">Log message.</param>
 		public static void LogMessage(string header, string message, MessageType messageType, Media media)
 		{
-			LogMessage(header, message, messageType, media, (string)null, false, (IDictionary<string, object>)null, ActionType.Default);
+			LogMessage(header, message, messageType, media, null, false, null, ActionType.Default);
 		}
 
 
@@ -1020,7 +1020,7 @@ namespace WeldeMex.PriteRel.Log
 		/// <param name="message">Log message.</param>
 		public static void LogMessage(string header, string message, MessageType messageType, Media media, IDictionary<string, object> parameters)
 		{
-			LogMessage(header, message, messageType, media, (string)null, false, parameters, ActionType.Default);
+			LogMessage(header, message, messageType, media, null, false, parameters, ActionType.Default);
 		}
 
 		/// <summary>
@@ -1030,7 +1030,7 @@ namespace WeldeMex.PriteRel.Log
 		/// <param name="message">Log message.</param>
 		public static void LogMessage(string header, string message, MessageType messageType, Media media, string additionalRecipients)
 		{
-			LogMessage(header, message, messageType, media, additionalRecipients, false, (IDictionary<string, object>)null, ActionType.Default);
+			LogMessage(header, message, messageType, media, additionalRecipients, false, null, ActionType.Default);
 		}
 
 
