@@ -505,8 +505,7 @@ namespace WeldeMex.PriteRel
 
         public static string RemoveBadHTML(string content)
         {
-            string temp = Regex.Replace(content, "</?.+?>?", string.Empty, RegexOptions.IgnoreCase);
-            return temp;
+            return Regex.Replace(content, "</?.+?>?", string.Empty, RegexOptions.IgnoreCase);
         }
 
         public static string GetEnumValueDescription(object value)

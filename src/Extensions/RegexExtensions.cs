@@ -23,11 +23,9 @@ namespace WeldeMex.PriteRel.Extensions
         /// </summary>
         public static string TryMatch(this string source, string regex)
         {
-            var result = string.Empty;
-
             if (string.IsNullOrEmpty(regex) || string.IsNullOrEmpty(source))
             {
-                return result;
+                return string.Empty;
             }
 
             var re = new Regex(regex, Options, Timeout);
@@ -40,11 +38,9 @@ namespace WeldeMex.PriteRel.Extensions
         /// </summary>
         public static string TryMatch(this string source, string regex, string group)
         {
-            var result = string.Empty;
-
             if (string.IsNullOrEmpty(regex) || string.IsNullOrEmpty(source))
             {
-                return result;
+                return string.Empty;
             }
 
             var re = new Regex(regex, Options, Timeout);

@@ -38,15 +38,15 @@ namespace WeldeMex.PriteRel.Lib
                 // checks.
                 case BarcodeHelper.BarcodeFormat.GTIN14:
                     {
-                        var gtin13 = BarcodeHelper.ConvertGTIN14ToEAN13(digits);
-                        if (gtin13.Length > 0)
-                            barcodeVariations.Add(BarcodeHelper.GetBarcodeString(gtin13));
+                        var ean13 = BarcodeHelper.ConvertGTIN14ToEAN13(digits);
+                        if (ean13.Length > 0)
+                            barcodeVariations.Add(BarcodeHelper.GetBarcodeString(ean13));
 
-                        var isbn10 = BarcodeHelper.ConvertEAN13ToISBN10(gtin13);
+                        var isbn10 = BarcodeHelper.ConvertEAN13ToISBN10(ean13);
                         if (isbn10.Length > 0)
                             barcodeVariations.Add(BarcodeHelper.GetBarcodeString(isbn10));
 
-                        var upca12 = BarcodeHelper.ConvertEAN13ToUPCA12(gtin13);
+                        var upca12 = BarcodeHelper.ConvertEAN13ToUPCA12(ean13);
                         if (upca12.Length > 0)
                         {
                             barcodeVariations.Add(BarcodeHelper.GetBarcodeString(upca12));
