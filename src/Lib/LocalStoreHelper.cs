@@ -421,36 +421,36 @@ namespace WeldeMex.PriteRel.Lib
             if (index < 0)
                 return input;
 
-            int hour = Convert.ToInt16(input.Substring(0, index));
-            int minutes = Convert.ToInt16(input.Substring(index + 2, input.Length - (index + 3)));
+            int openHour = Convert.ToInt16(input.Substring(0, index));
+            int closeHour = Convert.ToInt16(input.Substring(index + 2, input.Length - (index + 3)));
 
-            if (hour >= 12)
+            if (openHour >= 12)
             {
-                if (hour == 12)
+                if (openHour == 12)
                 {
-                    builder.Append(Convert.ToString(hour));
+                    builder.Append(Convert.ToString(openHour));
                 }
                 else
                 {
-                    builder.Append(Convert.ToString(hour - 12));
+                    builder.Append(Convert.ToString(openHour - 12));
                 }
                 builder.Append("PM");
             }
             else
             {
-                builder.Append(Convert.ToString(hour));
+                builder.Append(Convert.ToString(openHour));
                 builder.Append("AM");
             }
             builder.Append("-");
 
-            if (minutes >= 12)
+            if (closeHour >= 12)
             {
-                builder.Append(Convert.ToString(minutes > 12 ? minutes - 12 : minutes));
+                builder.Append(Convert.ToString(closeHour > 12 ? closeHour - 12 : closeHour));
                 builder.Append("PM");
             }
             else
             {
-                builder.Append(Convert.ToString(minutes));
+                builder.Append(Convert.ToString(closeHour));
                 builder.Append("AM");
             }
             return builder.ToString();
@@ -599,8 +599,7 @@ namespace WeldeMex.PriteRel.Lib
         public static List<string> ScrapeHrefs(string source, string pattern, string matchKeyword)
         {
             var strList = new List<string>();
-            var sourcePattern = pattern;
-            var matches = Regex.Matches(source, sourcePattern);
+            var matches = Regex.Matches(source, pattern);
             
             foreach (Match match in matches)
             {
@@ -787,7 +786,7 @@ namespace WeldeMex.PriteRel.Lib
         {
             StringBuilder messageContainer = new StringBuilder();
             List<Match> uniqueList = GetUniqueMatches(Regex.Matches(webcontent, urlMatchCollectionPattern, RegexOptions.Singleline | RegexOptions.IgnoreCase));
-            string match = "\n<SelveRiaURL>{0}{1}</SelveRiaURL>";
+            string urlLineFormat = "\n<SelveRiaURL>{0}{1}</SelveRiaURL>";
             
             foreach (Match item in uniqueList)
             {
@@ -797,11 +796,11 @@ namespace WeldeMex.PriteRel.Lib
                     {
                         // The pattern must define a "result" group when useMatchingGroup is true.
                         // Otherwise every URL is just the domain.
-                        messageContainer.Append(string.Format(match, urlDomain, item.Groups["result"].Value));
+                        messageContainer.Append(string.Format(urlLineFormat, urlDomain, item.Groups["result"].Value));
                     }
                     else
                     {
-                        messageContainer.Append(string.Format(match, urlDomain, item.Value));
+                        messageContainer.Append(string.Format(urlLineFormat, urlDomain, item.Value));
                     }
                 }
                 else
@@ -1051,8 +1050,7 @@ namespace WeldeMex.PriteRel.Lib
             // A fresh Random is created on each call and its values are used as sort keys, which
             // shuffles the matches.
             var rng = new Random();
-            var result = Regex.Matches(content, regexPattern, RegexOptions.Singleline | RegexOptions.IgnoreCase).Cast<Match>().OrderBy(item => rng.Next()).ToList();
-            return result;
+            return Regex.Matches(content, regexPattern, RegexOptions.Singleline | RegexOptions.IgnoreCase).Cast<Match>().OrderBy(item => rng.Next()).ToList();
         }
 
     /// <summary>
