@@ -28,14 +28,14 @@ namespace WeldeMex.PriteRel.Lib
 
             // The same app setting is written to the map log and sent as the subscription key in
             // the query string.
-            string mapStr = ConfigurationManager.AppSettings["MapKey"];
+            string mapKey = ConfigurationManager.AppSettings["MapKey"];
 
             // Logging failures are swallowed so that geocoding goes ahead even if the database is
             // unavailable.
             try
             {
                 DbHelper db1 = new DbHelper();
-                db1.ProductDBHelper.InsertBingMapLog("SetCoordinatesWithREST", mapStr);
+                db1.ProductDBHelper.InsertBingMapLog("SetCoordinatesWithREST", mapKey);
             }
             catch { }
 
@@ -47,11 +47,11 @@ namespace WeldeMex.PriteRel.Lib
             }
 
             var query = HttpUtility.UrlEncode(string.Format("{0},{1},{2},{3},{4}", addressLine, city, state, postalCode, countryType));
-            string method = $@"{ConfigurationManager.AppSettings["MapUrl"] ?? "https://atlas.microsoft.com"}/search/address/xml?api-version=1.0&query={query}&subscription-key={mapStr}";
+            string requestUrl = $@"{ConfigurationManager.AppSettings["MapUrl"] ?? "https://atlas.microsoft.com"}/search/address/xml?api-version=1.0&query={query}&subscription-key={mapKey}";
 
             try
             {
-                HttpWebRequest request = (HttpWebRequest)(WebRequest.Create(method));
+                HttpWebRequest request = (HttpWebRequest)(WebRequest.Create(requestUrl));
                 request.Method = "GET";
                 response = request.GetResponse();
                 XmlDocument xml = new XmlDocument();
@@ -66,7 +66,7 @@ namespace WeldeMex.PriteRel.Lib
                 {
                     System.Threading.Thread.Sleep(15000);
 
-                    HttpWebRequest request1 = (HttpWebRequest)(WebRequest.Create(method));
+                    HttpWebRequest request1 = (HttpWebRequest)(WebRequest.Create(requestUrl));
                     request1.Method = "GET";
                     response = request1.GetResponse();
                     xml = new XmlDocument();

@@ -41,7 +41,7 @@ namespace WeldeMex.PriteRel.Lib
             CacheExpireAction action = (CacheExpireAction)parameters[1];
             int peerGroupOverwrite = parameters.Length > 2 ? (int)parameters[2] : -1;
 
-            DataView peersDataTable;
+            DataView peers;
 
             ConnectionStringSettings connSettings = ConfigurationManager.ConnectionStrings["Avalon"];
             using(SqlDataSource dataSource = new SqlDataSource(
@@ -56,7 +56,7 @@ namespace WeldeMex.PriteRel.Lib
                 dataSource.CacheExpirationPolicy = DataSourceCacheExpiry.Absolute;
                 dataSource.CacheDuration = 600;
                 dataSource.SelectParameters.Add("PeerGroup", peerGroupOverwrite > -1 ? peerGroupOverwrite.ToString() : ConfigurationManager.AppSettings["PeerGroup"]);
-                peersDataTable = (DataView)dataSource.Select(new DataSourceSelectArguments());
+                peers = (DataView)dataSource.Select(new DataSourceSelectArguments());
             }
             // Throws FormatException if the ControlServicesKey setting is not a GUID, before any
             // peer is contacted.
@@ -73,7 +73,7 @@ namespace WeldeMex.PriteRel.Lib
                 // per attempt.
                 cacheControl.Timeout = 3000;
 
-                foreach (DataRowView peer in peersDataTable)
+                foreach (DataRowView peer in peers)
                 {
                     string peerWebControlServices = (string)peer["ControlServices"];
                     // Case-insensitive match on the URL skips this server itself, since its own

@@ -743,13 +743,13 @@ namespace WeldeMex.PriteRel.Lib
 					switch (parameters[5].ToString().Trim())
 					{
 						case "RenbeVia":
-							templateResetPassAffiliate = GetTemplate2(context, emailType, @"~/templates/PasswordResetAffiliateRenbeVia.htm");
+							templateResetPassAffiliate = GetTemplateUncached(context, emailType, @"~/templates/PasswordResetAffiliateRenbeVia.htm");
 							break;
 						case "RalleTo":
-							templateResetPassAffiliate = GetTemplate2(context, emailType, @"~/templates/PasswordResetAffiliateRalleTo.htm");
+							templateResetPassAffiliate = GetTemplateUncached(context, emailType, @"~/templates/PasswordResetAffiliateRalleTo.htm");
 							break;
 						default:
-							templateResetPassAffiliate = GetTemplate2(context, emailType, @"~/templates/PasswordResetAffiliate.htm");
+							templateResetPassAffiliate = GetTemplateUncached(context, emailType, @"~/templates/PasswordResetAffiliate.htm");
 							break;
 					}
 
@@ -780,13 +780,13 @@ namespace WeldeMex.PriteRel.Lib
 			{
 				message.IsBodyHtml = true;
 
-				System.Net.Mail.SmtpClient smtpClientTest = new System.Net.Mail.SmtpClient(System.Configuration.ConfigurationManager.AppSettings["smtpExternalServer"]);
-				smtpClientTest.Port = SafeCast.GetDBValue(System.Configuration.ConfigurationManager.AppSettings["smtpExternalPort"],993);
-				smtpClientTest.EnableSsl = true;
+				System.Net.Mail.SmtpClient externalSmtpClient = new System.Net.Mail.SmtpClient(System.Configuration.ConfigurationManager.AppSettings["smtpExternalServer"]);
+				externalSmtpClient.Port = SafeCast.GetDBValue(System.Configuration.ConfigurationManager.AppSettings["smtpExternalPort"],993);
+				externalSmtpClient.EnableSsl = true;
 				NetworkCredential basicAuthenticationInfo = new NetworkCredential(System.Configuration.ConfigurationManager.AppSettings["smtpExternalUserName"], System.Configuration.ConfigurationManager.AppSettings["smtpExternalPassword"]);
-				smtpClientTest.Credentials = basicAuthenticationInfo;
+				externalSmtpClient.Credentials = basicAuthenticationInfo;
 
-			smtpClientTest.Send(message);
+			externalSmtpClient.Send(message);
 			}
 
 			else
@@ -881,7 +881,7 @@ namespace WeldeMex.PriteRel.Lib
 			return templateString;
 		}
 
-		private static string GetTemplate2(HttpContext context, MessageEmailTypes emailType, string virtualPath)
+		private static string GetTemplateUncached(HttpContext context, MessageEmailTypes emailType, string virtualPath)
 		{
 			string result = String.Empty;
 

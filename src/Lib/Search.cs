@@ -237,8 +237,8 @@ namespace WeldeMex.PriteRel.Lib
 
 
             //Send the e-mail
-            SmtpClient e = new SmtpClient(ConfigurationManager.AppSettings["smtpServer"]);
-            e.Send(
+            SmtpClient smtpClient = new SmtpClient(ConfigurationManager.AppSettings["smtpServer"]);
+            smtpClient.Send(
                 "systems@searchnotify.example",
                 ConfigurationManager.AppSettings["0SearchResultsEMailList"],
                 "No Results found for: '" + origSearchTerm + "'",
