@@ -102,11 +102,11 @@ namespace WeldeMex.PriteRel.CachedDataManager {
                     keyIndex += length;
                 }
                 Stopwatch swLoadObjectsCall = new Stopwatch();
-                int errorNumber;
+                int attemptsLeft;
                 do {
-                    // errorNumber counts the attempts left: 2 on a first attempt, 1 on a retry, so
+                    // 2 attempts on a first try, 1 on a retry, so
                     // at most one timeout retry happens per batch.
-                    errorNumber = secondAttempt ? 1 : 2;
+                    attemptsLeft = secondAttempt ? 1 : 2;
                     try {
                         if (result == null) {
                             swLoadObjectsCall.Start();
@@ -125,20 +125,20 @@ namespace WeldeMex.PriteRel.CachedDataManager {
                             }
                         }
                         // Success ends the retry loop for this batch.
-                        errorNumber = 0;
+                        attemptsLeft = 0;
                     } catch (System.Data.SqlClient.SqlException ex) {
                         // Only an exact SqlException with a timeout message, and only while an
                         // attempt remains, switches to the retry timeout and repeats the same
                         // batch.
-                        if (ex.GetType() == typeof (System.Data.SqlClient.SqlException) && ex.Message.StartsWith("Timeout expired") && errorNumber > 1) {
-                            errorNumber--;
+                        if (ex.GetType() == typeof (System.Data.SqlClient.SqlException) && ex.Message.StartsWith("Timeout expired") && attemptsLeft > 1) {
+                            attemptsLeft--;
                             secondAttempt = true;
                             currentTimeout = DefaultSelectTimeoutSec;
                         } else {
                             throw ex;
                         }
                     }
-                } while (errorNumber > 0);
+                } while (attemptsLeft > 0);
             } while (keyIndex < objectCount);
             return result;
         }

@@ -124,14 +124,14 @@ namespace WeldeMex.PriteRel.Lib.Geocoding.Providers
             // Missing fields give 0, but json must be non-null. This holds when the response fails
             // to parse, because the base keeps a new T() in that case. An unparseable body that
             // deserializes to null, such as a literal null, throws here.
-            var counT = json.Summary?.Count ?? 0;
-            var counT2 = json.Summary?.TotalResults ?? 0;
+            var resultCount = json.Summary?.Count ?? 0;
+            var totalResults = json.Summary?.TotalResults ?? 0;
 
             // When several results are returned, the one with the highest score is taken. Null
             // Results or no results leave dto null, which gives null coordinates.
             var dto = json.Results?.OrderByDescending(x => x.Score).FirstOrDefault();
 
-            Console.WriteLine($"        ================================> {counT} - {counT2}, state:{state}, city:{city}, P:{postalCode}, S#:{dto?.Address.StreetNumber??"------" }");
+            Console.WriteLine($"        ================================> {resultCount} - {totalResults}, state:{state}, city:{city}, P:{postalCode}, S#:{dto?.Address.StreetNumber??"------" }");
             var coordinates = new GeocodingCoordinatesDto();
             // The first instance is overwritten straight away.
             coordinates = new GeocodingCoordinatesDto(dto?.Position?.Latitude, dto?.Position?.Longitude, addressFinal) { UpdatedAddress = !address.Equals(addressFinal) };
@@ -258,7 +258,7 @@ namespace WeldeMex.PriteRel.Lib.Geocoding.Providers
                 {
                     // The US rule ignores the search result and checks only the input postal
                     // code's format.
-                    return IsValidValid(postalCode, isUSCode: true);
+                    return IsValidPostalCode(postalCode, isUSCode: true);
                 } }
             };
         /// <summary>
@@ -281,7 +281,7 @@ namespace WeldeMex.PriteRel.Lib.Geocoding.Providers
         /// Only US and Canadian patterns exist here. Any call with isUSCode false uses the Canadian
         /// pattern.
         /// </summary>
-        public static bool IsValidValid(string postalCode, bool isUSCode = true)
+        public static bool IsValidPostalCode(string postalCode, bool isUSCode = true)
         {
             var regexPattern = isUSCode ? usPostalCodePattern : caPostalCodePattern;
             // A new Regex is built on every call, so RegexOptions.Compiled pays its compile cost

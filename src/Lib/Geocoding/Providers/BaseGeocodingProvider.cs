@@ -87,10 +87,10 @@ namespace WeldeMex.PriteRel.Lib.Geocoding.Providers
                 if (indexOf == 0)
                 {
                     rawString = rawString.Substring(indexOf + prefix.Length, rawString.Length - indexOf - prefix.Length).Trim();
-                    var indexOfComma = rawString.IndexOf(' ', 0);
-                    if (indexOfComma > 0 && indexOfComma < 4)
+                    var indexOfSpace = rawString.IndexOf(' ', 0);
+                    if (indexOfSpace > 0 && indexOfSpace < 4)
                     {
-                        rawString = rawString.Substring(indexOfComma + 1, rawString.Length - indexOfComma - 1).Trim();
+                        rawString = rawString.Substring(indexOfSpace + 1, rawString.Length - indexOfSpace - 1).Trim();
                     }
                 }
             }

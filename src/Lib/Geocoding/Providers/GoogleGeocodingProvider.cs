@@ -138,11 +138,11 @@ namespace WeldeMex.PriteRel.Lib.Geocoding.Providers
         /// </summary>
         private string GetGoogleAddressPart(GoogleGeocodingSpatialItem item, string name)
         { 
-            var googleCountry =
+            var component =
                 item.AddressComponents
                     .FirstOrDefault(x => x.Types.Contains(name));
 
-            return googleCountry?.LongName ?? string.Empty;
+            return component?.LongName ?? string.Empty;
         }
 
         /// <summary>
