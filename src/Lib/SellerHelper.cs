@@ -2543,8 +2543,6 @@ namespace WeldeMex.PriteRel.Lib
                 request.Timeout = 2000;
 
                 // Get response
-                response = (System.Net.HttpWebResponse)null;
-
                 // Exception if we don't get a good response
                 response = (System.Net.HttpWebResponse)request.GetResponse();
 
