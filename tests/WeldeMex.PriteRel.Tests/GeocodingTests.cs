@@ -1,5 +1,3 @@
-using System.Globalization;
-using System.Threading;
 using WeldeMex.PriteRel.Lib;
 using WeldeMex.PriteRel.Lib.Geocoding;
 using WeldeMex.PriteRel.Types;
@@ -54,17 +52,11 @@ namespace WeldeMex.PriteRel.Tests
             // Known addresses only: an unknown one makes SetCoordinates sleep 15 s before its retry.
             string addressLine = "221B Baker St", postalCode = "NW1 6XE", city = "London", state = "";
             decimal? latitude, longitude;
-            CultureInfo saved = Thread.CurrentThread.CurrentCulture;
-            // The service writes coordinates with a decimal point, also for a comma-decimal server culture.
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
 #pragma warning disable CS0618
-            try
+            // The service writes coordinates with a decimal point, also for a comma-decimal server culture.
+            using (new CultureScope("de-DE"))
             {
                 BingAddressHelper.SetCoordinates(ShortCountryTypes.GB, ref addressLine, ref postalCode, ref city, ref state, out latitude, out longitude);
-            }
-            finally
-            {
-                Thread.CurrentThread.CurrentCulture = saved;
             }
             Assert.Equal(new decimal?[] { 51.5238m, -0.1586m }, new[] { latitude, longitude });
             Assert.Equal(new[] { "221B Baker St", "NW1 6XE", "London", "ENG" }, new[] { addressLine, postalCode, city, state });

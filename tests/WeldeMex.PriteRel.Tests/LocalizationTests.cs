@@ -1,6 +1,4 @@
 using System;
-using System.Globalization;
-using System.Threading;
 using WeldeMex.PriteRel.Lib;
 using WeldeMex.PriteRel.Types;
 using Xunit;
@@ -12,9 +10,7 @@ namespace WeldeMex.PriteRel.Tests
         [Fact]
         public void PricesDatesAndPhonesFollowTheCountry()
         {
-            CultureInfo saved = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
-            try
+            using (new CultureScope("en-US"))
             {
                 Assert.Equal("€1234,50", Localization.FormatPrice(CountryTypes.GERMANY, 1234.5m));
                 Assert.Equal("£1234.50", Localization.FormatPrice(CountryTypes.UNITED_KINGDOM, 1234.5m));
@@ -30,10 +26,6 @@ namespace WeldeMex.PriteRel.Tests
                 Assert.Equal("05/03/2024 14:07", Localization.FormatDateTime(CountryTypes.FRANCE, date));
                 Assert.Equal("de-DE", Localization.GetCountryCultureInfo(CountryTypes.GERMANY).Name);
                 Assert.Equal("€", Localization.GetCurrencySign(CountryTypes.LITHUANIA));
-            }
-            finally
-            {
-                Thread.CurrentThread.CurrentCulture = saved;
             }
         }
 

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Globalization;
 using System.Linq;
-using System.Threading;
 using WeldeMex.PriteRel.Extensions;
 using WeldeMex.PriteRel.Lib;
 using Xunit;
@@ -33,21 +31,15 @@ namespace WeldeMex.PriteRel.Tests
         public void JavaScriptLiteralsAreEncoded()
         {
             Assert.Equal("document.name='O\\'Neil \\u003cb\\u003e\\n';\n", JSBuilder.SetVariables("name", "O'Neil <b>\n"));
-            CultureInfo saved = Thread.CurrentThread.CurrentCulture;
-            // Numbers are written with a decimal point under a comma-decimal server culture too.
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
             string js;
-            try
+            // Numbers are written with a decimal point under a comma-decimal server culture too.
+            using (new CultureScope("de-DE"))
             {
                 js = JSBuilder.SetVariables(new Dictionary<string, object>
                 {
                     { "on", true }, { "n", 5 }, { "b", (byte)7 }, { "tags", new object[] { "a", 2 } }, { "one", new object[] { 4 } },
                     { "price", 1.5m }, { "flags", new object[] { true, 0.5 } }, { "f", new object[] { 2.5f } }
                 });
-            }
-            finally
-            {
-                Thread.CurrentThread.CurrentCulture = saved;
             }
             Assert.Equal("document.on=true;\ndocument.n=5;\ndocument.b=7;\ndocument.tags=new Array('a',2);\n"
                 + "document.one=new Array();\ndocument.one[0]=4;\ndocument.price=1.5;\ndocument.flags=new Array(true,0.5);\n"
