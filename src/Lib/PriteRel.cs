@@ -419,9 +419,9 @@ namespace WeldeMex.PriteRel.Lib
         private static bool OnLogError(object context, Exception exception)
         {
             ParallelExecutorErrorEventArgs args = new ParallelExecutorErrorEventArgs(context, exception);
-            // Callers must ensure a subscriber exists; with none this throws
-            // NullReferenceException.
-            OnParallelExecutorError(args);
+            // With no subscriber the error is logged.
+            if (OnParallelExecutorError != null)
+                OnParallelExecutorError(args);
             return !args.CancelLog;
         }
 

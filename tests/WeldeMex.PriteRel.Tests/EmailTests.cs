@@ -28,7 +28,7 @@ namespace WeldeMex.PriteRel.Tests
         }
 
         // Waits for the message whose subject or body holds the marker.
-        private static MimeMessage Received(string marker)
+        internal static MimeMessage Received(string marker)
         {
             string dir = Path.Combine(ConfigurationManager.AppSettings["testMailDir"], "new");
             for (int i = 0; i < 150; i++)

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Threading;
+using System.Web;
 using WeldeMex.PriteRel.Lib;
 using WeldeMex.PriteRel.Types;
 using Xunit;
@@ -64,6 +65,19 @@ namespace WeldeMex.PriteRel.Tests
             {
                 ParallelExecutor.OnParallelExecutorError -= handler;
             }
+        }
+
+        [Fact]
+        public void AbortedTaskIsMailedWhenNoOneHandlesTheError()
+        {
+            // The request URL of the task's context goes into the mail.
+            string marker = Guid.NewGuid().ToString("N");
+            var context = new HttpContext(new HttpRequest("", "http://127.0.0.1/?" + marker, ""), new HttpResponse(TextWriter.Null));
+            var running = new ManualResetEvent(false);
+            var handle = ParallelExecutor.ExecuteWithoutTimeout(context, values => { running.Set(); Thread.Sleep(20000); });
+            running.WaitOne(TimeSpan.FromSeconds(10));
+            ParallelExecutor.Abort(handle);
+            Assert.Contains("Thread was being aborted", EmailTests.Received(marker).TextBody);
         }
 
         // EnableParallelExecutor and MaxParallelTaskRuntimeSec are read from the configuration, so
