@@ -362,7 +362,8 @@ namespace WeldeMex.PriteRel.Lib
             string overrideTextIndexURL,
             SearchLoggedHandler searchLoggedHandler)
         {
-            using (TextIndexServiceSoapClient textIndexService = new TextIndexServiceSoapClient())
+            TextIndexServiceSoapClient textIndexService = new TextIndexServiceSoapClient();
+            try
             {
                 // The override address is used only when it is neither null nor empty. Otherwise
                 // the configured PSTextIndex address is used.
@@ -443,9 +444,11 @@ namespace WeldeMex.PriteRel.Lib
                                 ex = e;
                                 //Reset the connection
                                 textIndexService.Abort();
-                                // The same client is reused for the next pass, so it is aborted
-                                // and reopened rather than disposed.
-                                textIndexService.Open();
+                                // An aborted client can't be opened again, so the next pass goes
+                                // through a new client for the same address.
+                                System.ServiceModel.EndpointAddress address = textIndexService.Endpoint.Address;
+                                textIndexService = new TextIndexServiceSoapClient();
+                                textIndexService.Endpoint.Address = address;
 
                                 searchResults = null;
                             }
@@ -487,7 +490,7 @@ namespace WeldeMex.PriteRel.Lib
                             // The array order must match the casts in LogSearch. Only the first
                             // category is logged.
                             ParallelExecutor.Execute(context, LogSearch, new object[]{string.Empty, keywords, countryID, manufacturers,
-                                categories != null ? categories[0] : 0, attributes, minPrice, maxPrice, millisecondsTaken, userAccountID, searchSource, searchLoggedHandler
+                                categories != null && categories.Length > 0 ? categories[0] : 0, attributes, minPrice, maxPrice, millisecondsTaken, userAccountID, searchSource, searchLoggedHandler
                             });
                         }
                     }
@@ -510,11 +513,15 @@ namespace WeldeMex.PriteRel.Lib
                         // The array order must match the casts in SendNoResultsEmail. The second
                         // element is the key used to de-duplicate e-mails.
                         ParallelExecutor.Execute(context, SendNoResultsEmail, new object[]{searchTerms, searchTerms, keywords, countryID,
-                            manufacturers, categories != null ? categories[0] : 0, attributes, minPrice, maxPrice});
+                            manufacturers, categories != null && categories.Length > 0 ? categories[0] : 0, attributes, minPrice, maxPrice});
                     }
                 }
 
                 return searchResults;
+            }
+            finally
+            {
+                ((IDisposable)textIndexService).Dispose();
             }
         }
         #endregion
