@@ -197,8 +197,8 @@ namespace WeldeMex.PriteRel.Lib.Geocoding.Providers
                 } },
                 { CountryTypes.NETHERLANDS, (dto, city, postalCode, state, count) =>
                 {
-                    // This throws if the provider returns no ExtendedPostalCode.
-                    return dto.Address.ExtendedPostalCode.Equals(postalCode, StringComparison.CurrentCultureIgnoreCase);
+                    // A result without an ExtendedPostalCode is rejected.
+                    return !string.IsNullOrWhiteSpace(dto.Address.ExtendedPostalCode) && dto.Address.ExtendedPostalCode.Equals(postalCode, StringComparison.CurrentCultureIgnoreCase);
                 } },
                 { CountryTypes.JAPAN, (dto, city, postalCode, state, count) =>
                 {
