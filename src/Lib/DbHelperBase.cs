@@ -504,6 +504,10 @@ namespace WeldeMex.PriteRel.Lib
 		public T SelectValue<T>(TConnection connection, string query, Dictionary<string, object> parameters = null, int timeoutMilliseconds = 0)
 		{
 			object result = CreateCommand(FormatQuery(query), connection, parameters, timeoutMilliseconds).ExecuteScalar();
+			if (result == null || result == DBNull.Value)
+			{
+				return default(T);
+			}
 			if (result != null && typeof(T) == typeof(int) && result.GetType() == typeof(long))
 			{
 				return (T)Convert.ChangeType(result, typeof(int));
