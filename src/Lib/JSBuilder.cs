@@ -256,9 +256,9 @@ namespace WeldeMex.PriteRel.Lib
 				}
 				else if(type.IsArray)
 				{
-					// The value is cast to object[], and each element is then formatted by
-					// AddArray.
-					AddArray(sb, pair.Key, (object[])pair.Value);
+					// The elements are copied into an object[], boxing those of a value-type array
+					// such as int[], and each element is then formatted by AddArray.
+					AddArray(sb, pair.Key, new System.Collections.ArrayList((Array)pair.Value).ToArray());
 				}
 				else
 				{

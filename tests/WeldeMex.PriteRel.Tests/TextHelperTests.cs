@@ -38,12 +38,13 @@ namespace WeldeMex.PriteRel.Tests
                 js = JSBuilder.SetVariables(new Dictionary<string, object>
                 {
                     { "on", true }, { "n", 5 }, { "b", (byte)7 }, { "tags", new object[] { "a", 2 } }, { "one", new object[] { 4 } },
-                    { "price", 1.5m }, { "flags", new object[] { true, 0.5 } }, { "f", new object[] { 2.5f } }
+                    { "price", 1.5m }, { "flags", new object[] { true, 0.5 } }, { "f", new object[] { 2.5f } },
+                    { "ids", new int[] { 1, 2 } }
                 });
             }
             Assert.Equal("document.on=true;\ndocument.n=5;\ndocument.b=7;\ndocument.tags=new Array('a',2);\n"
                 + "document.one=new Array();\ndocument.one[0]=4;\ndocument.price=1.5;\ndocument.flags=new Array(true,0.5);\n"
-                + "document.f=new Array();\ndocument.f[0]=2.5;\n", js);
+                + "document.f=new Array();\ndocument.f[0]=2.5;\ndocument.ids=new Array(1,2);\n", js);
             Assert.Throws<ArgumentException>(() => JSBuilder.SetVariables(new Dictionary<string, object> { { "d", DateTime.Now } }));
         }
 
