@@ -383,7 +383,7 @@ namespace WeldeMex.PriteRel
             // for "p"; for "p" only exact "<p>" and "</p>" are removed.
             if (content.IndexOf("<" + tagName) > 0 && !tagName.Equals("p"))
             {
-                temp = Regex.Replace(content, string.Format("<{0}.+?>", tagName), string.Empty, RegexOptions.IgnoreCase);
+                temp = Regex.Replace(content, string.Format("<{0}.*?>", tagName), string.Empty, RegexOptions.IgnoreCase);
                 temp = Regex.Replace(temp, string.Format("<{0}[^>]*>", tagName), string.Empty, RegexOptions.IgnoreCase);
             }
             else
@@ -410,7 +410,7 @@ namespace WeldeMex.PriteRel
             if (startIndex > -1 && content.IndexOf('>', startIndex + 1) > -1)
             {
                 // Everything from an xml or doctype declaration to the end of its line is dropped.
-                string temp = Regex.Replace(content, @"<?xml.+", string.Empty, RegexOptions.IgnoreCase);
+                string temp = Regex.Replace(content, @"<\?xml.+", string.Empty, RegexOptions.IgnoreCase);
                 temp = Regex.Replace(temp, @"<!DOCTYPE.+", string.Empty, RegexOptions.IgnoreCase);
 
                 temp = RemoveTag(temp, "html");
@@ -442,8 +442,8 @@ namespace WeldeMex.PriteRel
                 temp = temp.Replace("<sup>", string.Empty);
                 temp = temp.Replace("</sup>", string.Empty);
 
-                // Strips attributes from any tag still left, so "<li class=x>" becomes "<li".
-                temp = Regex.Replace(temp, "(?<=<[a-zA-Z]+)[^>]+", string.Empty, RegexOptions.IgnoreCase);
+                // Strips attributes from any tag still left, so "<li class=x>" becomes "<li>".
+                temp = Regex.Replace(temp, "(?<=<[a-zA-Z]+\\b)[^>]+", string.Empty, RegexOptions.IgnoreCase);
 
                 if (maxLength > 0 && temp.Length > maxLength)
                 {
@@ -505,7 +505,7 @@ namespace WeldeMex.PriteRel
 
         public static string RemoveBadHTML(string content)
         {
-            return Regex.Replace(content, "</?.+?>?", string.Empty, RegexOptions.IgnoreCase);
+            return Regex.Replace(content, "</?.+?>", string.Empty, RegexOptions.IgnoreCase);
         }
 
         public static string GetEnumValueDescription(object value)

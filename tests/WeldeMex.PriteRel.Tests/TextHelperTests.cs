@@ -99,6 +99,11 @@ namespace WeldeMex.PriteRel.Tests
 
             Assert.Equal("Hello world", CommonFunctions.RemoveHTMLTags("<p>Hello <span class=x>world</span></p>"));
             Assert.Equal("Hello big", CommonFunctions.RemoveHTMLTags("<p>Hello big world</p>", 10));
+            // A bold tag keeps its text; other tags keep their names and lose their attributes,
+            // and the word xml is plain text.
+            Assert.Equal("Hello big world", CommonFunctions.RemoveHTMLTags("Hello <b>big</b> world"));
+            Assert.Equal("<ul><li>xml feed</li></ul>", CommonFunctions.RemoveHTMLTags("<ul><li class=x>xml feed</li></ul>"));
+            Assert.Equal("Hello world", CommonFunctions.RemoveBadHTML("<div>Hello <b>world</b></div>"));
             Assert.Equal("one two...", CommonFunctions.RemoveAllHTMLTags("one two three", 8));
             Assert.Equal("red shoe#1", CommonFunctions.GetNormalizedSearchString("Shoes, RED!", 1));
             Assert.True(CommonFunctions.CheckStringForKeys("new Red shoes", "red", "shoes"));
