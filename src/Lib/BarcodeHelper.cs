@@ -32,10 +32,8 @@ namespace WeldeMex.PriteRel.Lib
 
             switch (BarcodeHelper.GetBarcodeFormat(digits))
             {
-                // Only a GTIN-14 that starts with 0 gives a 13-digit code that can go on to ISBN
-                // and UPC forms. With any other leading digit, ConvertGTIN14ToEAN13 drops the last
-                // digit, and the later converters return empty arrays because of their prefix
-                // checks.
+                // The GTIN-14 gives the item's EAN-13, which goes on to the ISBN and UPC forms;
+                // the later converters return empty arrays when their prefix checks fail.
                 case BarcodeHelper.BarcodeFormat.GTIN14:
                     {
                         var ean13 = BarcodeHelper.ConvertGTIN14ToEAN13(digits);
@@ -298,8 +296,8 @@ namespace WeldeMex.PriteRel.Lib
                     return BarcodeHelper.GetBarcodeString(numberDigits); // No need for any conversion
 
                 case BarcodeHelper.BarcodeFormat.GTIN14:
-                    // For a GTIN-14 that does not start with 0, the last 13 digits are not kept.
-                    // Its first 13 digits are returned without recomputing the check digit.
+                    // For a GTIN-14 that does not start with 0, the indicator digit is dropped and
+                    // the check digit is recomputed.
                     return BarcodeHelper.GetBarcodeString(BarcodeHelper.ConvertGTIN14ToEAN13(numberDigits));
 
                 case BarcodeHelper.BarcodeFormat.GTIN13:
@@ -739,7 +737,12 @@ namespace WeldeMex.PriteRel.Lib
             if (d[0] == 0)
                 return new int[] { d[1], d[2], d[3], d[4], d[5], d[6], d[7], d[8], d[9], d[10], d[11], d[12], d[13] };
 
-            return new int[] { d[0], d[1], d[2], d[3], d[4], d[5], d[6], d[7], d[8], d[9], d[10], d[11], d[12] };
+            // Any other leading digit is a packaging indicator: the item's EAN-13 is the 12 digits
+            // after it with its own check digit.
+            int[] ean13 = new int[] { d[1], d[2], d[3], d[4], d[5], d[6], d[7], d[8], d[9], d[10], d[11], d[12], -1 };
+            BarcodeHelper.CalculateCheckDigitEAN13(ean13);
+
+            return ean13;
         }
 
         public static int[] ConvertEAN13ToGTIN14(int[] d)

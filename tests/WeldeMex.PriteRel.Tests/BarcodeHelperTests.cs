@@ -15,6 +15,8 @@ namespace WeldeMex.PriteRel.Tests
             // A GTIN-14 with packaging indicator 1 is checked over all 14 digits.
             Assert.True(BarcodeHelper.IsBarcodeValid("10036000291459"));
             Assert.False(BarcodeHelper.IsBarcodeValid("40063813339317"));
+            // Its standard form is the item's EAN-13, without the indicator and with its own check digit.
+            Assert.Equal("0036000291452", BarcodeHelper.GetStandardizedBarcode("10036000291459"));
         }
 
         [Fact]
