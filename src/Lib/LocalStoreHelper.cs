@@ -251,8 +251,8 @@ namespace WeldeMex.PriteRel.Lib
 
          /// <summary>
          /// Converts one 24-hour value to 12-hour text. With no colon, ":00" is appended first, so
-         /// "1530" becomes hour 1530, which is cut to 15 and gives "3:00 PM". Any parse failure
-         /// returns an empty string.
+         /// "1530" becomes hour 1530, which is split into 15 and 30 and gives "3:30 PM". Any parse
+         /// failure returns an empty string.
          /// </summary>
          public static string ConvertMilitaryToStandard(string time)
         {
@@ -276,9 +276,10 @@ namespace WeldeMex.PriteRel.Lib
                     int hourToCompare = Convert.ToInt32(hour);
 
                     // A four-digit value such as 1530 or 0930 without a colon is read as HHMM, so
-                    // dividing by 100 keeps only the hours.
+                    // its last two digits are the minutes and dividing by 100 keeps the hours.
                     if (hourToCompare > lastHour)
                     {
+                        times[1] = (hourToCompare % 100).ToString("00");
                         hourToCompare = hourToCompare / 100;
                     }
 

@@ -61,6 +61,7 @@ namespace WeldeMex.PriteRel.Tests
             Assert.Equal("9:30AM-5:00PM", LocalStoreHelper.ConvertMilitaryTimeSpanToStandardFormat("9h30 - 17h"));
             Assert.Equal("CLOSED", LocalStoreHelper.ConvertMilitaryTimeSpanToStandardFormat("Closed"));
             Assert.Equal("9:00 AM - 12:00 PM", LocalStoreHelper.ConvertTimeSpanMilitaryToStandard("9:00 - 12:00"));
+            Assert.Equal("9:30 AM - 5:30 PM", LocalStoreHelper.ConvertTimeSpanMilitaryToStandard("0930 - 1730"));
             Assert.Equal("9:30 AM - 6:00 PM", LocalStoreHelper.ConvertTimeSpanToStandardFormat("9h30 - 18h"));
         }
     }
