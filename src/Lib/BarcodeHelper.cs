@@ -739,10 +739,7 @@ namespace WeldeMex.PriteRel.Lib
 
             // Any other leading digit is a packaging indicator: the item's EAN-13 is the 12 digits
             // after it with its own check digit.
-            int[] ean13 = new int[] { d[1], d[2], d[3], d[4], d[5], d[6], d[7], d[8], d[9], d[10], d[11], d[12], -1 };
-            BarcodeHelper.CalculateCheckDigitEAN13(ean13);
-
-            return ean13;
+            return BarcodeHelper.ConvertEAN12ToEAN13(new int[] { d[1], d[2], d[3], d[4], d[5], d[6], d[7], d[8], d[9], d[10], d[11], d[12] });
         }
 
         public static int[] ConvertEAN13ToGTIN14(int[] d)
