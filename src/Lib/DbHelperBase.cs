@@ -508,7 +508,7 @@ namespace WeldeMex.PriteRel.Lib
 			{
 				return default(T);
 			}
-			if (result != null && typeof(T) == typeof(int) && result.GetType() == typeof(long))
+			if (typeof(T) == typeof(int) && result.GetType() == typeof(long))
 			{
 				return (T)Convert.ChangeType(result, typeof(int));
 			}
